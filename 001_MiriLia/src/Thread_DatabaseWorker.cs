@@ -11,7 +11,7 @@ using HDMShare;
 
 using MiriLia.RESOURCE;
 using SQL_Library;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 namespace MiriLia
 {

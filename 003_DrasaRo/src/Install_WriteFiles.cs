@@ -1,5 +1,5 @@
 using DrasaRo.Ressource;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 using LanriRia;
 using System;
 using System.Collections.Generic;

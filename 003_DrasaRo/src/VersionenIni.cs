@@ -6,7 +6,7 @@ using DrasaRo.Hilfsklassen;
 using DrasaRo.Ressource;
 using LanriRia;
 using DrasaRo.Dateien;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 
 namespace DrasaRo
 {

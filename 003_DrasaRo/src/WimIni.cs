@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 using LanriRia;
 using DrasaRo.Hilfsklassen;
 

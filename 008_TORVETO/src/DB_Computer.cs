@@ -1,5 +1,5 @@
-using DKI_Library.TypDKI;
-using SQL_Library.Typ;
+using static DKI_Library.TypDKI;
+using static SQL_Library.Typ;
 using System;
 using System.Collections.Generic;
 using System.Data;

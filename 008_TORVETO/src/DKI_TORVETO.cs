@@ -6,9 +6,9 @@ namespace TORVETO
     using DrasaRo.Hilfsklassen;
     using DKI_Library.Datenbank;
     using DKI_Library.TypTORVETO;
-    using DKI_Library.TypDKI;
+    using static DKI_Library.TypDKI;
     using LanriRia;
-    using SQL_Library.Typ;
+    using static SQL_Library.Typ;
     using System;
     using System.Collections.Generic;
     using System.IO;

@@ -3,7 +3,7 @@ using QUATEREX_Library.TypQUATEREX;
 using LanriRia;
 using LanriRia.Memory;
 using SQL_Library;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using TORVETO.RESOURCE;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 using LanriRia;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 namespace TORVETO
 {

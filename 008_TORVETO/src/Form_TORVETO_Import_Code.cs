@@ -1,7 +1,7 @@
 using HDGUARDos;
 using SQL_Library;
 using SQL_Library.RESOURCE;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,10 +4,10 @@ using System.IO;
 using System.Windows.Forms;
 
 using DKI_Library;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 
 using SQL_Library;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 using MiriLia;
 

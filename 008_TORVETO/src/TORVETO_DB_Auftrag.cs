@@ -1,4 +1,4 @@
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,8 +6,8 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 
 using SQL_Library;
-using SQL_Library.Const;
-using SQL_Library.Typ;
+using static SQL_Library.Const;
+using static SQL_Library.Typ;
 
 
 namespace TORVETO

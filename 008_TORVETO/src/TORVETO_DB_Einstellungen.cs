@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using SQL_Library;
-using SQL_Library.Const;
-using SQL_Library.Typ;
+using static SQL_Library.Const;
+using static SQL_Library.Typ;
 using System;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 using LanriRia;
 using System.IO;
 using MiriLia;

@@ -7,7 +7,7 @@ namespace TORVETO
     using System.Net;
 
     using DKI_Library;
-    using DKI_Library.TypDKI;
+    using static DKI_Library.TypDKI;
 
     using LanriRia;
 

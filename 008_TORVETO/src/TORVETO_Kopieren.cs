@@ -6,12 +6,12 @@ namespace TORVETO
     using DrasaRo.Hilfsklassen;
     using DKI_Library.Datenbank;
     using DKI_Library.TypTORVETO;
-    using DKI_Library.TypDKI;
+    using static DKI_Library.TypDKI;
     using LanriRia;
     using LanriRia.Datenbank;
     using IST_Library;
     using SQL_Library.DB;
-    using SQL_Library.Typ;
+    using static SQL_Library.Typ;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1,5 +1,5 @@
 using TORVETO.RESOURCE;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 using TORVETO.RESOURCE;
-using DKI_Library.TypDKI;
-using SQL_Library.Typ;
+using static DKI_Library.TypDKI;
+using static SQL_Library.Typ;
 using System;
 using System.IO;
 using System.Text;

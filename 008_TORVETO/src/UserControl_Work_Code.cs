@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DKI_Library.TypDKI;
+using static DKI_Library.TypDKI;
 
 namespace TORVETO
 {

@@ -10,7 +10,7 @@ namespace TORVETO
     using TORVETO.RESOURCE;
     using DrasaRo;
     using DKI_Library;
-    using DKI_Library.TypDKI;
+    using static DKI_Library.TypDKI;
     using LanriRia;
     using IST_Library;
     using SQL_Library;

@@ -1,7 +1,7 @@
 using DrasaRo.Hilfsklassen;
 using DrasaRo.Ressource;
-using DKI_Library.TypDKI;
-using SQL_Library.Typ;
+using static DKI_Library.TypDKI;
+using static SQL_Library.Typ;
 using System;
 
 
