@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace TallaVia.Extensions
 {
@@ -23,6 +26,25 @@ namespace TallaVia.Extensions
             }
 
             return startLength;
+        }
+
+        /// <summary>
+        /// Copies the stream like Stream.CopyToAsync and reports the number of bytes copied so far
+        /// after each buffer.
+        /// </summary>
+        public static async Task CopyToAsync(this Stream source, Stream destination, int bufferSize,
+            IProgress<long> progress, CancellationToken cancellationToken)
+        {
+            var buffer = new byte[bufferSize];
+            long total = 0;
+            int read;
+
+            while ((read = await source.ReadAsync(buffer, 0, buffer.Length, cancellationToken).ConfigureAwait(false)) > 0)
+            {
+                await destination.WriteAsync(buffer, 0, read, cancellationToken).ConfigureAwait(false);
+                total += read;
+                progress?.Report(total);
+            }
         }
     }
 }

@@ -6,6 +6,10 @@ namespace TallaVia.ViewModels
     /// </summary>
     public enum DkiMessage
     {
+        /// <summary>
+        /// A plain status text without a DKI step of its own.
+        /// </summary>
+        AdditionalInformation = 0,
         ACTION_INIT = 1,
         ACTION_MESSAGE = 2,
         ACTION_ERROR = 3,
