@@ -45,7 +45,7 @@ namespace TallaVia.AutoMapper
                 {
                     // Event text is localized at map time by a resolver, since it needs the
                     // History service.
-                    conf.ResolveUsing<LocalizerResolver>();
+                    conf.MapFrom<LocalizerResolver>();
                 });
 
             // This map runs from the display model back to the snapshot, the reverse direction of

@@ -1,4 +1,4 @@
-using DALSANO.QUATEREXDeployFiles;
+using DALSANO.DKIDeployFiles;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -32,13 +32,14 @@ namespace TallaVia.Persistence {
 		}
 
 		/// <summary>
-		/// Single throws when no row or more than one row matches the package and version.
+		/// No matching row throws EntityNotFoundException; more than one throws
+		/// InvalidOperationException.
 		/// </summary>
 		public SoftwarePackageSnapshot Get(Guid packageId, string version) {
 			if (version == null) {
 				throw new ArgumentNullException(nameof(version));
 			}
-			return Context.Packages.Single(p => p.PackageId==packageId && p.SoftwareVersion == version)
+			return Context.Packages.SingleOrDefault(p => p.PackageId==packageId && p.SoftwareVersion == version)
 				?? throw new EntityNotFoundException(typeof(SoftwarePackageSnapshot));
 		}
 

@@ -72,10 +72,10 @@ namespace TallaVia.Services
             _logger = logger ?? throw new ArgumentNullException(nameof(logger));
             _deployOptions = deployOptions.Value;
 
-            // Creates the storage folder up front (a no-op if it exists). A relative path is
-            // resolved here against the process working directory, while GetPackageFilePath
-            // resolves it against the executable folder.
-            Directory.CreateDirectory(_deployOptions.PackageStoragePath);
+            // Creates the storage folder up front (a no-op if it exists); a relative path is
+            // resolved against the executable folder, as in GetPackageFilePath.
+            Directory.CreateDirectory(Path.Combine(
+                Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), _deployOptions.PackageStoragePath));
         }
 
         #endregion
