@@ -16,11 +16,11 @@ namespace SQL_Library
         /// <summary>
         /// The branding flag of the program that holds this instance (formIST).
         /// </summary>
-        public bool FormIST;
+        readonly bool formIST;
 
         public Tabelle_Global_Password(bool formIST)
         {
-            FormIST = formIST;
+            this.formIST = formIST;
         }
 
         public static bool Create(SQLiteCommand command)
