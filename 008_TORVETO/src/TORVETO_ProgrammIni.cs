@@ -2,6 +2,9 @@ using TORVETO.RESOURCE;
 using static SQL_Library.Typ;
 using System;
 using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Windows.Forms;
 
 namespace TORVETO
@@ -58,6 +61,12 @@ namespace TORVETO
             ti.varWinServer.Share_Root = torvetoIniFile.IniReadValue("SERVER", "ServerTftpRootordner", string.Empty);
             ti.varWinServer.DHCP_IP = torvetoIniFile.IniReadValue("SERVER", "ServerDhcpIP", string.Empty);
             ti.varWinServer.DHCP_IpBereich = torvetoIniFile.IniReadValue("SERVER", "ServerDhcpIpBereich", string.Empty);
+            // this computer: its name, its IPv4 addresses, the server that logged the user on
+            ti.varWinServer.Name = Environment.MachineName;
+            ti.varWinServer.IPs = NetworkInterface.GetAllNetworkInterfaces().Where(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                .SelectMany(n => n.GetIPProperties().UnicastAddresses).Where(u => u.Address.AddressFamily == AddressFamily.InterNetwork)
+                .Select(u => u.Address.ToString()).ToList();
+            ti.varWinServer.LogonServer = (Environment.GetEnvironmentVariable("LOGONSERVER") ?? Environment.MachineName).TrimStart('\\');
 
             // 4.1.9
             string master_path_default = LanriRia.DKS_File.application_getVerzeichnisDKI();
