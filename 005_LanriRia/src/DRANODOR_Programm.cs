@@ -51,8 +51,7 @@ namespace LanriRia
         }
 
         /// <summary>
-        /// No exception handling here, so start failures and a process still running after wait
-        /// reach the caller.
+        /// No exception handling here, so start failures reach the caller.
         /// </summary>
         public static int Start(string fileName, string arg, out string messageOutput, out string messageError, int wait = 0)
         {
@@ -72,6 +71,8 @@ namespace LanriRia
 
             messageOutput = pro.StandardOutput.ReadToEnd();
             messageError = pro.StandardError.ReadToEnd();
+            // the output is read to its end; the exit code is there once the process has ended
+            pro.WaitForExit();
 
             return pro.ExitCode;
         }
