@@ -317,7 +317,7 @@ namespace TORVETO
         public static string Share_User_Set(string domäne, string user)
         {
             if (!string.IsNullOrEmpty(domäne))
-                user = Path.Combine(domäne, user);
+                user = domäne + "\\" + user;
             return user;
         }
 
