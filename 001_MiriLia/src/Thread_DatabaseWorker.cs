@@ -149,11 +149,21 @@ namespace MiriLia
         }
         
         /// <summary>
+        /// The folder of the host program. A host that loads this library into an AppDomain of its
+        /// own has no entry assembly; there the domain's base folder stands for it.
+        /// </summary>
+        private static string Get_ApplicationPath()
+        {
+            Assembly entry = Assembly.GetEntryAssembly();
+            return entry != null ? Path.GetDirectoryName(entry.Location) : AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        /// <summary>
         /// Returns null when the database file is absent. Callers treat null as "do nothing".
         /// </summary>
         private string Get_DatabaseFilePath()
         {
-            string path = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), RESOURCE.Resource_Datei.Datei_HDG_Datenbank);
+            string path = Path.Combine(Get_ApplicationPath(), RESOURCE.Resource_Datei.Datei_HDG_Datenbank);
             if (!File.Exists(path))
             {
                 return (null);
@@ -163,7 +173,7 @@ namespace MiriLia
 
         private bool Check_Database()
         {
-            string path = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), RESOURCE.Resource_Datei.Datei_HDG_Datenbank);
+            string path = Path.Combine(Get_ApplicationPath(), RESOURCE.Resource_Datei.Datei_HDG_Datenbank);
             return(SQL_Library.DB_Syncron.Syncron_TestFirst_Main(path, ""));
         }
         
@@ -638,7 +648,7 @@ namespace MiriLia
         /// </summary>
         private static bool GetDS_Main(string pathPaket, ref TabellePaket dsPaket)
         {
-            string pathPackage = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+            string pathPackage = Get_ApplicationPath();
             try
             {
                 if (!ZIP.ExtractFile(pathPackage, pathPaket, RESOURCE.Resource_Datei.Datei_DksPaketIni))
