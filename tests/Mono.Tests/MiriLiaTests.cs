@@ -90,7 +90,7 @@ namespace Mono.Tests
                 rows = Until(dbPath, cmd => Tuple.Create(Groups(cmd), Computers(cmd)),
                     r => r.Item2.Count == 0 && r.Item1.All(g => g.NameShow != "Labor"));
                 Assert.Empty(rows.Item2);
-                Assert.Single(rows.Item1, g => g.NameShow == "Haus");
+                Assert.Equal(new[] { "Haus" }, rows.Item1.Select(g => g.NameShow));
             }
             finally
             {
