@@ -127,24 +127,24 @@ namespace DrasaRo
                     break;
                 case AufteilungFestplatte.C_FIX_D_NO:
                     // C: ist vorgegeben, rest wird nicht genutzt
-                    if (_installation.SetOS.Einstellungen.PartitonC_Groesse.Equals(""))
+                    if (_installation.SetOS.Einstellungen.PartitonC_Groesse.Equals(0))
                         Erstellen_PruefeEingaben_Exception(-5);
                     break;
                 case AufteilungFestplatte.C_FIX_D_REST:
                     // C: ist vorgegeben, rest wird zu D:
-                    if (_installation.SetOS.Einstellungen.PartitonC_Groesse.Equals(""))
+                    if (_installation.SetOS.Einstellungen.PartitonC_Groesse.Equals(0))
                         Erstellen_PruefeEingaben_Exception(-5);
                     break;
                 case AufteilungFestplatte.D_FIX_C_REST:
                     // D: ist vorgegeben, rest wird zu C: 
-                    if (_installation.SetOS.Einstellungen.PartitonD_Groesse.Equals(""))
+                    if (_installation.SetOS.Einstellungen.PartitonD_Groesse.Equals(0))
                         Erstellen_PruefeEingaben_Exception(-34);
                     break;
                 case AufteilungFestplatte.C_FIX_D_FIX:
                     // C: und D: ist vorgegeben
-                    if (_installation.SetOS.Einstellungen.PartitonC_Groesse.Equals(""))
+                    if (_installation.SetOS.Einstellungen.PartitonC_Groesse.Equals(0))
                         Erstellen_PruefeEingaben_Exception(-5);
-                    if (_installation.SetOS.Einstellungen.PartitonD_Groesse.Equals(""))
+                    if (_installation.SetOS.Einstellungen.PartitonD_Groesse.Equals(0))
                         Erstellen_PruefeEingaben_Exception(-34);
                     break;
             }

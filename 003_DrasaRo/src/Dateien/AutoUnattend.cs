@@ -76,6 +76,7 @@ namespace DrasaRo.Dateien
             PassWinPE_SetProzessorArchitektur(settings, component);
             string id = PassWinPE_DiskConfiguration(settings, component);
             PassWinPE_ImageInstall(settings, component, id);
+            aendereProductKey(settings, component);
         }
 
         private void PassWinPE_SetProzessorArchitektur(string settings, string component)

@@ -57,7 +57,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die name ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die component ähnelt.
         /// </summary>
         public static string ComponentName {
             get {
@@ -372,7 +372,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die name ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die pass ähnelt.
         /// </summary>
         public static string PassName {
             get {
@@ -408,7 +408,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die pass ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die settings ähnelt.
         /// </summary>
         public static string SettingsName {
             get {
@@ -435,7 +435,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die 3 ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die 2 ähnelt.
         /// </summary>
         public static string Value_DiskConfigurationOrder_BIOS_C {
             get {
@@ -444,7 +444,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die 4 ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die 3 ähnelt.
         /// </summary>
         public static string Value_DiskConfigurationOrder_BIOS_D {
             get {
@@ -471,7 +471,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die 1 ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die /IMAGE/INDEX ähnelt.
         /// </summary>
         public static string Value_ImageInstall_InstallFrom_Idx {
             get {
@@ -480,7 +480,7 @@ namespace DrasaRo.Ressource {
         }
 
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die /IMAGE/INDEX ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die /IMAGE/NAME ähnelt.
         /// </summary>
         public static string Value_ImageInstall_InstallFrom_Name {
             get {
@@ -552,7 +552,7 @@ namespace DrasaRo.Ressource {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die S ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die D ähnelt.
         /// </summary>
         public static string Value_ModifyPartitionLetter_D {
             get {
