@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using DrasaRo;
 using DrasaRo.Dateien;
@@ -23,11 +24,13 @@ namespace Mono.Tests
         public DrasaRoTests()
         {
             share = @"\\tmp\" + Path.GetFileName(dir);
-            // The share as TORVETO sets it up: the Windows setup copied into its image folder.
+            // The share as TORVETO sets it up: the program's share files copied onto it, the
+            // Windows setup copied into its image folder.
             Directory.CreateDirectory(Path.Combine(dir, "images/isos/Win10/sources"));
-            Directory.CreateDirectory(Path.Combine(dir, "images/isos/Konfiguration"));
-            Directory.CreateDirectory(Path.Combine(dir, "pxelinux.cfg"));
-            Directory.CreateDirectory(Path.Combine(dir, "logs"));
+            var kopieren = new DateienKopieren(Path.Combine(DKS_File.application_getVerzeichnisDKI(), @"SERVER\PXE"), share);
+            kopieren.OWorker = new BackgroundWorker { WorkerReportsProgress = true };
+            kopieren.Copy_Main(kopieren.OWorker, new DoWorkEventArgs(null));
+            Assert.True(kopieren.Check());
         }
 
         public void Dispose()

@@ -4,7 +4,7 @@
 set uefi $UEFI$
 set supervise $SUPERVISE$
 set hdgos $HDGOS$
-imgfetch pxelinux.cfg/01-${net0/mac:hexhyp} || exit
+imgfetch pxelinux.cfg/01-${net0/mac:hexhyp} || chain pxelinux.cfg/default || exit
 kernel wimboot
 initrd $BCD$ BCD
 initrd boot/boot.sdi boot.sdi

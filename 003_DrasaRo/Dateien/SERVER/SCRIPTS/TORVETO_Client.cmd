@@ -1,9 +1,9 @@
 @echo off
 rem $TORVETO_FILE_VERSION$ = [1.0]
-rem Client part of the network install: runs once on the installed computer with the TORVETO share
-rem connected (NAS_SHARE), applies its settings and writes each step to the computer's log on the
-rem share as "step=return code", which TORVETO reads back for the install status.
-call "%NAS_SHARE%\images\isos\Konfiguration\Einstellungen.cmd"
+rem Client part of the network install: runs once on the installed computer from the image's
+rem 00_Scripts folder on the TORVETO share, applies the settings and writes each step to the
+rem computer's log on the share as "step=return code", which TORVETO reads back for the status.
+call "%~dp0..\..\Konfiguration\Einstellungen.cmd"
 for /f "tokens=2 delims==" %%m in ('wmic nic where "NetEnabled=true" get MACAddress /value ^| find "="') do set MAC=%%m
 set MAC=%MAC::=-%
 set /p PCNAME=<"%NAS_SHARE%\pxelinux.cfg\01-%MAC%"
