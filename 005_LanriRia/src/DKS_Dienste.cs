@@ -8,8 +8,8 @@ namespace LanriRia
     /// </summary>
     public class DKS_Dienste
     {
-        // sc's exit code for a service that does not exist
-        private const int ERROR_SERVICE_DOES_NOT_EXIST = 1060;
+        // sc's error for a service that does not exist ("OpenService FAILED 1060"), also its exit code
+        private const string ERROR_SERVICE_DOES_NOT_EXIST = "1060";
 
         public static bool Check_Install(string name)
         {
@@ -20,7 +20,7 @@ namespace LanriRia
         public static bool Check_NoInstall(string name)
         {
             string output;
-            return Sc(string.Format("query \"{0}\"", name), out output) == ERROR_SERVICE_DOES_NOT_EXIST;
+            return Sc(string.Format("query \"{0}\"", name), out output) != 0 && output.Contains(ERROR_SERVICE_DOES_NOT_EXIST);
         }
 
         public static bool Check_Started(string name)
