@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.IO.Compression;
 using DrasaRo;
 using DrasaRo.Dateien;
 using DrasaRo.Hilfsklassen;
@@ -203,20 +204,48 @@ namespace Mono.Tests
             Assert.Equal(LogAuswerten.CODE_FERTIG_ERROR, LogAuswerten.Main(share, "PC01", true, false, false, false));
         }
 
-        [Fact]
-        public void VersionenIni_FindsOutdatedShareFile()
+        /// <summary>
+        /// A WinPE image (read as an archive) holding its version INI.
+        /// </summary>
+        private static void WinPE(string folder, string arch, string version)
         {
+            Directory.CreateDirectory(folder);
+            using (var zip = ZipFile.Open(Path.Combine(folder, "winpe10_" + arch + ".wim"), ZipArchiveMode.Create))
+            using (var ini = new StreamWriter(zip.CreateEntry("sources/winpe10_" + arch + ".ini").Open()))
+                ini.Write("[SET]\nOffset=1A0\nLaenge=B0\nStrStart=rem TORVETO_SET0\nStrEnd=rem TORVETO_SET1\n[VERSION]\nImage=" + version + "\nWinPE=10.0\n");
+        }
+
+        [Fact]
+        public void VersionenIni_FindsOutdatedShareFiles()
+        {
+            string app = DKS_File.application_getVerzeichnisDKI();
             File.WriteAllText(Path.Combine(dir, "iPXE.bat"), "#!ipxe\n# $TORVETO_FILE_VERSION$ = [1.0]\n");
             File.WriteAllText(Path.Combine(dir, "images/isos/Konfiguration/Einstellungen.cmd"), "@echo off\nrem $TORVETO_FILE_VERSION$ = [0.9]\n");
-            var pe = new VarImagePE();
-            pe.x86.VerImage = pe.x64.VerImage = "1.0";
-            var versionen = new VersionenIni(Path.Combine(DKS_File.application_getVerzeichnisDKI(), Dateinamen.INI_TORVETO_Versions), share);
-            versionen.Init(pe, pe);
+            try
+            {
+                // The program's WinPE images and those on the share, the x64 one on the share outdated.
+                WinPE(Path.Combine(app, "SERVER/PXE/boot/x86"), "x86", "1.0");
+                WinPE(Path.Combine(app, "SERVER/PXE/boot/x64"), "x64", "1.0");
+                WinPE(Path.Combine(dir, "boot/x86"), "x86", "1.0");
+                WinPE(Path.Combine(dir, "boot/x64"), "x64", "0.9");
+                var wim = new WimIni();
+                Assert.True(wim.Init(share, out string datei));
+                Assert.Equal(0x1A0, wim.VarImagePE_Share.x64.Offset);
+                Assert.Equal("rem TORVETO_SET0", wim.VarImagePE_Share.x64.StrStart);
 
-            Assert.False(versionen.Dateien_Check_Freigabe(true));
-            Assert.Contains(versionen.ResultCheckFreigabe, d => d.Name == Dateinamen.VORLAGE_EINSTELLUNGEN_CMD && d.VersionIstFreigabe == "0.9");
-            Assert.DoesNotContain(versionen.ResultCheckFreigabe, d => d.Name == Dateinamen.VORLAGE_IPXE_BAT);
-            Assert.True(versionen.Dateien_Check_Vorlage());
+                var versionen = new VersionenIni(Path.Combine(app, Dateinamen.INI_TORVETO_Versions), share);
+                versionen.Init(wim.VarImagePE_Local, wim.VarImagePE_Share);
+
+                Assert.False(versionen.Dateien_Check_Freigabe(true));
+                Assert.Contains(versionen.ResultCheckFreigabe, d => d.Name == Dateinamen.VORLAGE_EINSTELLUNGEN_CMD && d.VersionIstFreigabe == "0.9");
+                Assert.Contains(versionen.ResultCheckFreigabe, d => d.Name == VersionIni.Sektion_winpe10_x64 && d.VersionIstFreigabe == "0.9");
+                Assert.DoesNotContain(versionen.ResultCheckFreigabe, d => d.Name == Dateinamen.VORLAGE_IPXE_BAT || d.Name == VersionIni.Sektion_winpe10_x86);
+                Assert.True(versionen.Dateien_Check_Vorlage());
+            }
+            finally
+            {
+                Directory.Delete(Path.Combine(app, "SERVER/PXE/boot"), true);
+            }
         }
     }
 }
