@@ -120,6 +120,7 @@ namespace Mono.Tests
             Assert.Contains("set uefi true", ipxe);
             Assert.Contains("net use " + share + " naspw /user:nasuser", Read("TORVETO10_Net_Use.cmd"));
             Assert.Contains("Professional", Read("images/isos/Win10/sources/ei.cfg"));
+            Assert.True(File.Exists(Path.Combine(dir, "images/isos/Win10/00_Scripts/TORVETO_Client.cmd")));
             Assert.Equal(share + @"\images\isos\Win10\01_Drivers", Read("drivers/Win10.lnk").Replace('/', '\\'));
         }
 
