@@ -13,6 +13,7 @@ namespace Mono.Tests
             using (var form = new Form_Password_Get("Datenbank"))
             {
                 form.Show();
+                Assert.Equal("Datenbank", form.IST_Label_Title.Text);
                 form.TextBox_Password.Text = "geheim";
                 form.AcceptButton.PerformClick();
                 Assert.Equal("geheim", form.Password);
