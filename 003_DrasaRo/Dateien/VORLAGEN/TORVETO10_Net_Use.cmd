@@ -1,0 +1,2 @@
+@echo off
+rem Vorlage: TORVETO schreibt die Verbindung zur Freigabe beim Einrichten auf die Freigabe.
