@@ -4,8 +4,6 @@ namespace TORVETO
     using DrasaRo;
     using DrasaRo.Dateien;
     using DrasaRo.Hilfsklassen;
-    using DKI_Library.Datenbank;
-    using DKI_Library.TypTORVETO;
     using static DKI_Library.TypDKI;
     using LanriRia;
     using static SQL_Library.Typ;

@@ -1,5 +1,3 @@
-using DKI;
-using DKS;
 using IST_Library;
 using System;
 using System.Windows.Forms;

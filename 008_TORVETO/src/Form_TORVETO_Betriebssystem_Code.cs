@@ -1,7 +1,6 @@
 using TORVETO.RESOURCE;
-using QUATEREX_Library.TypQUATEREX;
+using static DKI_Library.TypDKI;
 using LanriRia;
-using LanriRia.Memory;
 using SQL_Library;
 using static SQL_Library.Typ;
 using System;

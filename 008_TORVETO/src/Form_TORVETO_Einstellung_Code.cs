@@ -1,7 +1,6 @@
 using LanriRia;
 using System;
 using System.IO;
-using HDGUARDos;
 
 namespace TORVETO
 {

@@ -1,4 +1,3 @@
-using HDGUARDos;
 using SQL_Library;
 using SQL_Library.RESOURCE;
 using static SQL_Library.Typ;

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using DKI;
-using BER;
-using SQL;
 using IST_Library;
-using DKS;
 
 namespace  TORVETO
 {

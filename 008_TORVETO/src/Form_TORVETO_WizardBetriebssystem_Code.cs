@@ -14,7 +14,6 @@ using MiriLia;
 using LanriRia;
 using DksMBox = LanriRia.DksMBox;
 
-using DKI_Library.DkiEfida;
 using TORVETO.RESOURCE;
 
 namespace TORVETO

@@ -1675,7 +1675,7 @@ namespace TORVETO
             this.BorderView           = 2;
             this._code                = new Form_TORVETO_WizardMain_Code(this);
             this._code.Init();
-            this.ti.Set_Icon(this);
+            ti.Set_Icon(this);
             #endregion
         }
 

@@ -1,4 +1,4 @@
-using QUATEREX_Library;
+using TypQUATEREX = DKI_Library.TypDKI;
 using SQL_Library;
 using System;
 using System.Windows.Forms;

@@ -1,9 +1,8 @@
-using QUATEREX_Library;
 using SQL_Library;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ListComputer = QUATEREX_Library.TypQUATEREX.ListComputer;
+using ListComputer = DKI_Library.TypDKI.ListComputer;
 using TabelleGruppe = SQL_Library.Typ.TabelleGruppe;
 using TabelleKennwort = SQL_Library.Typ.TabelleKennwort;
 using TabelleLizenz = SQL_Library.Typ.TabelleLizenz;
@@ -152,8 +151,8 @@ namespace TORVETO
             dsComputer.Computer.IDX_LOGON_STANDARDBENUTZER = dsComputer.LogonStandard.IDX;
 
             // Both logons use the same lookup by name, so equal names share one logon row.
-            Logon_GetIdx(ref dsComputer.LogonQUATEREX);
-            dsComputer.Computer.IDX_GLOBAL_LOGON_WIN = dsComputer.LogonQUATEREX.IDX;
+            Logon_GetIdx(ref dsComputer.LogonDKI);
+            dsComputer.Computer.IDX_GLOBAL_LOGON_WIN = dsComputer.LogonDKI.IDX;
 
             Share_GetIdx(ref dsComputer.Share);
             dsComputer.Computer.IDX_GLOBAL_SHARE = dsComputer.Share.IDX;

@@ -6,8 +6,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows.Forms;
 using DrasaRo.Dateien;
-using QUATEREX_Library;
-using QUATEREX_Library.TypQUATEREX;
+using static DKI_Library.TypDKI;
 using LanriRia;
 using TORVETO.RESOURCE;
 

@@ -1,16 +1,11 @@
 namespace TORVETO
 {
     #region using
-    using ap;
     using TORVETO.RESOURCE;
     using DrasaRo.Hilfsklassen;
-    using DKI_Library.Datenbank;
-    using DKI_Library.TypTORVETO;
     using static DKI_Library.TypDKI;
     using LanriRia;
-    using LanriRia.Datenbank;
     using IST_Library;
-    using SQL_Library.DB;
     using static SQL_Library.Typ;
     using System;
     using System.Collections.Generic;
@@ -22,9 +17,6 @@ namespace TORVETO
     using System.Security.Principal;
     using System.Windows.Forms;
     using static ti;
-    using static MiriLia.functions_BERdisplayObjects;
-    using static MiriLia.functions_commands;
-    using static DKI_Library.Datenbank.dbDkiEinstellungen;
 
     #endregion using
 

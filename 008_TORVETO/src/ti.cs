@@ -62,7 +62,7 @@ namespace TORVETO
         public static TORVETO_DB_Einstellungen torveto_DB_Einstellungen;
 
         public static TORVETO_DB_Global torveto_DB_Global;
-        public static DkiDBComputer dkiDbComputer;
+        public static QuaterexDBComputer dkiDbComputer;
         public static DKI_TORVETO dkiTORVETO;
 
         public static DB_Global dbGlobal;
@@ -71,15 +71,15 @@ namespace TORVETO
 
         public static DKI_DataGridView dkiDataGridView;
 
-        public static DKI_MakeNode dkiMakeNode;
+        public static QUATEREX_MakeNode dkiMakeNode;
 
-        public static DKI_ShowDatei dkiShowDatei;
+        public static QUATEREX_ShowDatei dkiShowDatei;
 
         public static DKI_Datei dkiDatei;
 
         public static DKSLizenz dksLizenz;
 
-        public static DKS_CSV dksCSV;
+        public static DRANODOR_CSV dksCSV;
 
         public static TORVETO_EinrichterCheck torvetoEinrichterCheck;
 
@@ -107,21 +107,21 @@ namespace TORVETO
             torvetoProgrammIni = new TORVETO_ProgrammIni();
             dbMain = new DB_Main();
             dbComputer = new DB_Computer();
-            dkiDbComputer = new DkiDBComputer();
+            dkiDbComputer = new QuaterexDBComputer();
             torveto_DB_Auftrag = new TORVETO_DB_Auftrag();
             torveto_DB_Einstellungen = new TORVETO_DB_Einstellungen();
             torveto_DB_Global = new TORVETO_DB_Global();
             dbGlobal = new DB_Global();
             dbGruppe = new DB_Gruppe();
             dkiDataGridView = new DKI_DataGridView();
-            dkiMakeNode = new DKI_MakeNode();
-            dkiShowDatei = new DKI_ShowDatei();
+            dkiMakeNode = new QUATEREX_MakeNode();
+            dkiShowDatei = new QUATEREX_ShowDatei();
             dkiTORVETO = new DKI_TORVETO();
             dkiDatei = new DKI_Datei();
             // The license object is built from the configured license file path under the fixed
             // name "TORVETO".
             dksLizenz = new DKSLizenz(varEinstellung.LicenseDatei, "TORVETO", false);
-            dksCSV = new DKS_CSV();
+            dksCSV = new DRANODOR_CSV();
             // The password table receives formIST, so it is created with the same branding flag
             // that Set_Icon uses.
             tabelleGlobalPassword = new Tabelle_Global_Password(formIST);
@@ -130,7 +130,7 @@ namespace TORVETO
 
             // The versions ini is always read from the application's DKI directory, not from a
             // path in the settings.
-            var _versionenIni = Path.Combine(LanriRia.DKS_File.application_getVerzeichnisDKI(), Ressource.Dateinamen.INI_TORVETO_Versions);
+            var _versionenIni = Path.Combine(LanriRia.DKS_File.application_getVerzeichnisDKI(), DrasaRo.Ressource.Dateinamen.INI_TORVETO_Versions);
             versionenIni = new VersionenIni(_versionenIni, null);
             updateIni = new UpdateIni();
             wimIni = new WimIni();
