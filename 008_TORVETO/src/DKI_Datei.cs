@@ -26,7 +26,12 @@ namespace TORVETO
                 return true;
             }
             else
+            {
+                // The check names why the file is refused; the user is told here.
+                if (info != null)
+                    DksMBox.Hinweis_OK(info, String01_Datenbank_öffnen);
                 return false;
+            }
         }
         private bool Datei_Öffen_Check(string source, string pwd, ref string info)
         {
