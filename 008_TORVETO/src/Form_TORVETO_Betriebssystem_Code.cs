@@ -23,7 +23,7 @@ namespace TORVETO
         public TORVETO_Kopieren torvetoKopieren_PXE;
         private TORVETO_Kopieren torvetoKopieren_Setup;
 
-        private DRANODORIniFile _iniTORVETO;
+        private DKSIniFile _iniTORVETO;
         private bool _changeFreigabe =true;
         private TorvetoWIM _setISO = new TorvetoWIM();
 
@@ -41,7 +41,7 @@ namespace TORVETO
           // the handle is rebuilt on every Init, so each refresh after a wizard run opens it
           // again.
           string fileName = Path.Combine(DRANODOR_File.application_getVerzeichnisQUATEREX(), "TORVETO.ini");
-          _iniTORVETO = new DRANODORIniFile(fileName);
+          _iniTORVETO = new DKSIniFile(fileName);
           Init_BetriebsSystem();
           Init_Programm();
           Init_Button();

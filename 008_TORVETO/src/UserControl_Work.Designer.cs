@@ -30,8 +30,7 @@ namespace TORVETO
             this.components = new System.ComponentModel.Container();
             this.splitContainer_Main = new System.Windows.Forms.SplitContainer();
             this.splitContainer_Computer = new System.Windows.Forms.SplitContainer();
-            this.treeView_Auswahl = new System.Windows.Forms.TreeView();
-            this.extendedTreeViewControl = new ExtendedTreeView.ExtendedTreeViewControl();
+            this.treeView_Auswahl = new ExtendedTreeView.ExtendedTreeViewControl();
             this.panel_Betriebssystem = new System.Windows.Forms.Panel();
             this.label_BetriebssystemInstallation = new IST_Library.IST_Label10_BlackWhite();
             this.label_BetriebssystemFestplatte = new IST_Library.IST_Label10_BlackWhite();
@@ -98,7 +97,6 @@ namespace TORVETO
             // 
             // treeView_Auswahl
             // 
-            this.treeView_Auswahl.CheckBoxes = true;
             this.treeView_Auswahl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeView_Auswahl.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.treeView_Auswahl.HideSelection = false;
@@ -110,10 +108,6 @@ namespace TORVETO
             this.treeView_Auswahl.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.TreeView_Auswahl_AfterCheck);
             this.treeView_Auswahl.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TreeView_Auswahl_NodeMouseClick);
             this.treeView_Auswahl.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TreeView_Auswahl_NodeMouseDoubleClick);
-            // 
-            // extendedTreeViewControl
-            // 
-            this.extendedTreeViewControl.TreeView = this.treeView_Auswahl;
             // 
             // splitContainer_Computer
             // 
@@ -487,8 +481,7 @@ namespace TORVETO
 
         private System.Windows.Forms.SplitContainer splitContainer_Main;
         private System.Windows.Forms.SplitContainer splitContainer_Computer;
-        private System.Windows.Forms.TreeView treeView_Auswahl;
-        private ExtendedTreeView.ExtendedTreeViewControl extendedTreeViewControl;
+        private ExtendedTreeView.ExtendedTreeViewControl treeView_Auswahl;
         private System.Windows.Forms.Panel panel_Betriebssystem;
         private IST_Library.IST_Label10_BlackWhite label_BetriebssystemInstallation;
         private IST_Library.IST_Label10_BlackWhite label_BetriebssystemFestplatte;

@@ -44,13 +44,13 @@ namespace TORVETO
         public IST_Label10_BlackWhite Label_BetriebssystemFestplatte { get => label_BetriebssystemFestplatte; set => label_BetriebssystemFestplatte = value; }
         public IST_TextBox TextBox_Produktschlüssel { get => textBox_Produktschlüssel; set => textBox_Produktschlüssel = value; }
         public Timer Timer_Refresh { get => timer_Refresh; set => timer_Refresh = value; }
-        public TreeView TreeView_Auswahl { get => treeView_Auswahl; set => treeView_Auswahl = value; }
+        public ExtendedTreeView.ExtendedTreeViewControl TreeView_Auswahl { get => treeView_Auswahl; set => treeView_Auswahl = value; }
         public SplitContainer SplitContainer_Main { get => splitContainer_Main; set => splitContainer_Main = value; }
         public SplitContainer SplitContainer_Computer { get => splitContainer_Computer; set => splitContainer_Computer = value; }
         /// <summary>
-        /// Draws and keeps the three-state check boxes of TreeView_Auswahl.
+        /// TreeView_Auswahl itself: the tree keeps the three-state check boxes of its nodes.
         /// </summary>
-        public ExtendedTreeView.ExtendedTreeViewControl ExtendedTreeViewControl { get => extendedTreeViewControl; set => extendedTreeViewControl = value; }
+        public ExtendedTreeView.ExtendedTreeViewControl ExtendedTreeViewControl { get => treeView_Auswahl; set => treeView_Auswahl = value; }
 
         /// <summary>
         /// The root node "Alle Gruppen" of TreeView_Auswahl.
