@@ -61,6 +61,7 @@ namespace TORVETO
             this.contextMenu_Computer_GruppeÖffnen = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenu_Computer_GruppenSchließen = new System.Windows.Forms.ToolStripMenuItem();
             this.timer_Refresh = new System.Windows.Forms.Timer(this.components);
+            this.label_CaptionEinstellung = new IST_Library.IST_Label9_BlackWhite();
             this.label_Caption0 = new IST_Library.IST_Label9_BlackWhite();
             this.label_Caption1 = new IST_Library.IST_Label9_BlackWhite();
             this.label_Caption2 = new IST_Library.IST_Label9_BlackWhite();
@@ -129,6 +130,7 @@ namespace TORVETO
             this.panel_Betriebssystem.Name = "panel_Betriebssystem";
             this.panel_Betriebssystem.TabIndex = 0;
             this.panel_Betriebssystem.Controls.Add(this.label_BetriebssystemInstallation);
+            this.panel_Betriebssystem.Controls.Add(this.label_CaptionEinstellung);
             this.panel_Betriebssystem.Controls.Add(this.comboBox_EinstellungName);
             this.panel_Betriebssystem.Controls.Add(this.label_Caption0);
             this.panel_Betriebssystem.Controls.Add(this.label_ImageOrdner);
@@ -162,6 +164,13 @@ namespace TORVETO
             this.label_BetriebssystemInstallation.Name = "label_BetriebssystemInstallation";
             this.label_BetriebssystemInstallation.Text = "Betriebssystem-Installation";
             this.label_BetriebssystemInstallation.DoubleClick += new System.EventHandler(this.Label_BetriebssystemInstallation_DoubleClick);
+            // 
+            // label_CaptionEinstellung
+            // 
+            this.label_CaptionEinstellung.AutoSize = true;
+            this.label_CaptionEinstellung.Location = new System.Drawing.Point(12, 39);
+            this.label_CaptionEinstellung.Name = "label_CaptionEinstellung";
+            this.label_CaptionEinstellung.Text = "Betriebssystem:";
             // 
             // comboBox_EinstellungName
             // 
@@ -359,6 +368,7 @@ namespace TORVETO
             // button_Speichern
             // 
             this.button_Speichern.BackColor = System.Drawing.Color.FromArgb(73, 123, 153);
+            this.button_Speichern.Enabled = false;
             this.button_Speichern.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Speichern.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
             this.button_Speichern.ForeColor = System.Drawing.Color.White;
@@ -373,6 +383,7 @@ namespace TORVETO
             // button_Verwerfen
             // 
             this.button_Verwerfen.BackColor = System.Drawing.Color.LightGray;
+            this.button_Verwerfen.Enabled = false;
             this.button_Verwerfen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Verwerfen.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
             this.button_Verwerfen.ForeColor = System.Drawing.Color.Black;
@@ -512,6 +523,7 @@ namespace TORVETO
         private System.Windows.Forms.ToolStripMenuItem contextMenu_Computer_GruppeÖffnen;
         private System.Windows.Forms.ToolStripMenuItem contextMenu_Computer_GruppenSchließen;
         private System.Windows.Forms.Timer timer_Refresh;
+        private IST_Library.IST_Label9_BlackWhite label_CaptionEinstellung;
         private IST_Library.IST_Label9_BlackWhite label_Caption0;
         private IST_Library.IST_Label9_BlackWhite label_Caption1;
         private IST_Library.IST_Label9_BlackWhite label_Caption2;
