@@ -110,6 +110,12 @@ namespace TORVETO
             ti.torveto_DB_Auftrag.initTable_SqlDb();
             bool einrichten = true;
             ti.dkiTORVETO.Init(ref einrichten);
+            // The share check of Einrichten compares the WinPE images of the program folder and the
+            // share by the versions read here (as the setup wizard's check reads them).
+            if (!string.IsNullOrEmpty(ti.torveto_DB_Global.DsTorveToGlobal.Freigabe_Name))
+                ti.wimIni.Init(ti.torveto_DB_Global.DsTorveToGlobal.Freigabe_Name, out _);
+            // The tree is built anew from this database: a database without groups leaves it empty.
+            ti.userControl_Work.TreeView_Auswahl.Nodes.Clear();
             ti.userControl_Work_Code.Init(true);
             _form.Text = string.Format("TORVETO - {0}", ti.dbMain.DataSource);
             ti.StatusMain_SetLizenz();
