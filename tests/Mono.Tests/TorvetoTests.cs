@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -46,6 +47,20 @@ namespace Mono.Tests
             Ui.Run(() => { if (ti.form_Main != null) { ti.form_Main.Dispose(); ti.form_Main = null; } });
             Directory.Delete(dir, true);
             File.Delete(ini);
+            foreach (var arch in new[] { "x86", "x64" })
+                File.Delete(Path.Combine(DKS_File.application_getVerzeichnisDKI(), "SERVER/PXE/boot", arch, "winpe10_" + arch + ".wim"));
+        }
+
+        /// <summary>
+        /// A WinPE image as the download brings it, reduced to the settings file the program
+        /// reads out of it (with 7z).
+        /// </summary>
+        private static void WinPE(string folder, string arch)
+        {
+            Directory.CreateDirectory(Path.Combine(folder, "boot", arch));
+            using (var zip = ZipFile.Open(Path.Combine(folder, "boot", arch, "winpe10_" + arch + ".wim"), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("winpe10_" + arch + ".ini").Open()))
+                writer.Write("[VERSION]\r\nImage=1.0\r\nWinPE=10\r\n[SET]\r\nOffset=1000\r\nLaenge=B0\r\nStrStart=rem TORVETO_SET0\r\nStrEnd=rem TORVETO_SET1\r\n");
         }
 
         #region Helpers
@@ -66,6 +81,8 @@ namespace Mono.Tests
             if (!data) return;
 
             Directory.CreateDirectory(Path.Combine(dir, "images/isos/Win10/sources"));
+            WinPE(Path.Combine(DKS_File.application_getVerzeichnisDKI(), "SERVER/PXE"), "x86");
+            WinPE(Path.Combine(DKS_File.application_getVerzeichnisDKI(), "SERVER/PXE"), "x64");
             var kopieren = new DateienKopieren(Path.Combine(DKS_File.application_getVerzeichnisDKI(), @"SERVER\PXE"), share);
             kopieren.OWorker = new BackgroundWorker { WorkerReportsProgress = true };
             kopieren.Copy_Main(kopieren.OWorker, new DoWorkEventArgs(null));
