@@ -51,6 +51,7 @@ namespace Mono.Tests
                 File.Delete(Path.Combine(DKS_File.application_getVerzeichnisDKI(), "SERVER/PXE/boot", arch, "winpe10_" + arch + ".wim"));
         }
 
+        #region Helpers
         /// <summary>
         /// A WinPE image as the download brings it, reduced to the settings file the program
         /// reads out of it (with 7z).
@@ -63,22 +64,20 @@ namespace Mono.Tests
                 writer.Write("[VERSION]\r\nImage=1.0\r\nWinPE=10\r\n[SET]\r\nOffset=1000\r\nLaenge=B0\r\nStrStart=rem TORVETO_SET0\r\nStrEnd=rem TORVETO_SET1\r\n");
         }
 
-        #region Helpers
         private UserControl_Work Uc => ti.userControl_Work;
 
         /// <summary>
-        /// Starts the program as Program.Main does; with data, the database gets a group with two
-        /// computers and an OS profile, the share the files the setup wizard copies, and the
-        /// database is opened again.
+        /// Starts the program as Program.Main does on a new database; then the database gets a
+        /// group with two computers and an OS profile, the share the files the setup wizard puts
+        /// there, and the database is opened again.
         /// </summary>
-        private void Start(bool data = true)
+        private void Start()
         {
             Assert.True(Check_DLL.Main());
             new Form_Main();
             Assert.True(ti.form_Main_Code.Init_Main());
             // Application.Run shows the window.
             ti.form_Main.Show();
-            if (!data) return;
 
             Directory.CreateDirectory(Path.Combine(dir, "images/isos/Win10/sources"));
             WinPE(Path.Combine(DKS_File.application_getVerzeichnisDKI(), "SERVER/PXE"), "x86");
@@ -290,11 +289,9 @@ namespace Mono.Tests
                 Assert.Equal(2, Auftrag("PC01").Mode);
                 Assert.Equal(0, Auftrag("PC01").Error);
                 // A finished install shows its profile in the computer list.
-                Assert.Equal("Win10 Pro", Uc.DataGridView_Computer.Rows[0].Cells[RESOURCE_Betriebssystem].Value);
+                Assert.Equal("Win10 Pro", Uc.DataGridView_Computer.Rows[0].Cells[TORVETO.RESOURCE.Resource_Main.String14_Betriebssystem].Value);
             });
         }
-
-        private static string RESOURCE_Betriebssystem => TORVETO.RESOURCE.Resource_Main.String14_Betriebssystem;
 
         [Fact]
         public void ContextMenu_ResetShowLogAndOpenCloseGroups()
