@@ -71,7 +71,7 @@ namespace Mono.Tests
         /// group with two computers and an OS profile, the share the files the setup wizard puts
         /// there, and the database is opened again.
         /// </summary>
-        private void Start()
+        private void Start(string architektur = "x64")
         {
             Assert.True(Check_DLL.Main());
             new Form_Main();
@@ -91,7 +91,7 @@ namespace Mono.Tests
             Assert.True(Tabelle_Gruppe_Global.Insert(cmd, new TabelleGruppe { Name = "Raum1", NameShow = "Raum1", IDX_PARENTS = -1 }));
             var gruppe = new TabelleGruppe { Name = "Raum1" };
             Assert.True(Tabelle_Gruppe_Global.Select_Name(cmd, ref gruppe));
-            Assert.True(Tabelle_TORVETO_System.Insert(cmd, new TabelleTorvetoSystem { IDX_WinImageInfo = -1, Windows_Version = "10", Windows_Edition = "Pro", Windows_Architektur = "x64" }));
+            Assert.True(Tabelle_TORVETO_System.Insert(cmd, new TabelleTorvetoSystem { IDX_WinImageInfo = -1, Windows_Version = "10", Windows_Edition = "Pro", Windows_Architektur = architektur }));
             var systeme = new List<TabelleTorvetoSystem>();
             Assert.True(Tabelle_TORVETO_System.Select_All(cmd, ref systeme));
             var admin = new TabelleLogon { User = "Administrator", Password = "Admin-Kennwort", Domain = string.Empty };
@@ -126,6 +126,9 @@ namespace Mono.Tests
             ti.dbMain.Close();
             foreach (var name in new[] { "PC01", "PC02" })
                 Assert.True(ti.dkiDbComputer.Speichern(Computer(name), true));
+            var ohneMac = Computer("PC03");
+            ohneMac.Computer.MAC_Default = ohneMac.Computer.MAC_Adresse = string.Empty;
+            Assert.True(ti.dkiDbComputer.Speichern(ohneMac, true));
 
             Assert.True(ti.form_Main_Code.Datenbank_Öffnen(db));
         }
@@ -196,7 +199,7 @@ namespace Mono.Tests
                 Assert.Equal("Alle Gruppen", root.Text);
                 TreeNode raum = root.Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("Raum1", raum.Text);
-                Assert.Equal(new[] { "PC01", "PC02" }, raum.Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n));
+                Assert.Equal(new[] { "PC01", "PC02", "PC03" }, raum.Nodes.Cast<TreeNode>().Select(n => n.Name).OrderBy(n => n));
                 Assert.Equal(new[] { db }, ti.dkiDatei.Datei_MenuLastDatei_ListeGetConfigIni());
             });
         }
@@ -274,6 +277,22 @@ namespace Mono.Tests
         }
 
         [Fact]
+        public void Speichern_RefusedWhileATickedComputerHasNoMac()
+        {
+            Ui.Run(() =>
+            {
+                Start();
+                Uc.Button_Einrichten.PerformClick();
+                Tick("PC01");
+                Tick("PC03");
+                Uc.Button_Speichern.PerformClick();
+                Assert.Contains(ti.xxFormat(TORVETO.RESOURCE.Resource_Main.Hinweis20_Die_MAC_Adresse_für_den_Computer_Name_ist_leer_Der_Vorgang_wird_abgebrochen, "PC03"), Ui.Messages);
+                Assert.Equal(-1, Auftrag("PC01").IDX);
+                Assert.True(Uc.Button_Speichern.Enabled);
+            });
+        }
+
+        [Fact]
         public void Aktualisieren_ReadsTheLogIntoTheJob()
         {
             Ui.Run(() =>
@@ -339,6 +358,19 @@ namespace Mono.Tests
                 Assert.Equal("True", IniValue("PXE", "BeaufsichtigteInstallation"));
                 Uc.CheckBox_BeaufsichtigteInstallation.Checked = false;
                 Assert.Equal("False", IniValue("PXE", "BeaufsichtigteInstallation"));
+            });
+        }
+
+        [Fact]
+        public void Uefi_SwitchedOffForANot64BitSystem()
+        {
+            File.AppendAllText(ini, "[PXE]\nUEFI=True\n");
+            Ui.Run(() =>
+            {
+                Start("x86");
+                Assert.Contains(TORVETO.RESOURCE.Resource_Main.Hinweis21_Das_Betriebssystem_ist_nicht_64bit_kompatibel_UEFI_wird_ausgeschaltet, Ui.Messages);
+                Assert.False(Uc.CheckBox_UEFI.Checked);
+                Assert.Equal("False", IniValue("PXE", "UEFI"));
             });
         }
 
