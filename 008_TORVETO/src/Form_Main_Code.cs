@@ -125,8 +125,6 @@ namespace TORVETO
 
         public void Datei_Öffnen_Click()
         {
-            if (!ti.Check_Bereinigen())
-                return;
             string filter = string.Format("TORVETO-Datenbank (*{0})|*{0}|Alle Dateien (*.*)|*.*", Const.DateiExtension.DKSDB);
             string[] datei = DKS_File.getFile(Resource_Main.String01_Datenbank_öffnen, Path.GetDirectoryName(ti.varStart.SQL_PathDB), string.Empty, filter, 1, false);
             // An empty first entry means the dialog was cancelled.
@@ -145,8 +143,6 @@ namespace TORVETO
                 ti.dkiDatei.Datei_MenuLastDatei_DeleteItems(path);
                 return;
             }
-            if (!ti.Check_Bereinigen())
-                return;
             Datenbank_Öffnen(path);
         }
 

@@ -397,6 +397,12 @@ namespace Mono.Tests
                 Assert.Contains(TORVETO.RESOURCE.Resource_Main.Hinweis04_Die_Datenbank_konnte_nicht_geöffnet_werden, Ui.Messages);
                 Assert.Equal(db, ti.dbMain.DataSource);
                 Assert.DoesNotContain(fremd, ti.dkiDatei.Datei_MenuLastDatei_ListeGetConfigIni());
+
+                // A database of the list that is gone is taken off the list.
+                File.Delete(zweite);
+                ti.form_Main.ToolStripMenuItem_DateiZuletztGeöffnet.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == zweite).PerformClick();
+                Assert.Equal(new[] { db }, ti.dkiDatei.Datei_MenuLastDatei_ListeGetConfigIni());
+                Assert.Equal(db, ti.dbMain.DataSource);
             });
         }
     }
