@@ -406,10 +406,12 @@ namespace TORVETO
 		{
             // IDX 0 is selected for logon and share so each imported computer gets those default
             // entries.
+            ti.dbMain.Open();
             dsComputer.LogonDKI.IDX = 0;
             Tabelle_Logon_Global.Select_Idx(ti.dbMain.Command, ref dsComputer.LogonDKI);
             dsComputer.Share.IDX = 0;
             Tabelle_Share_Global.Select_Idx(ti.dbMain.Command, ref dsComputer.Share);
+            ti.dbMain.Close();
             
             ti.dkiDbComputer.Speichern(dsComputer, true);
 		}

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SQL_Library;
+using TORVETO;
+using Xunit;
+using static SQL_Library.Typ;
+
+namespace Mono.Tests
+{
+    /// <summary>
+    /// TORVETO's computer dialog and CSV import, driven from the main window's code as the
+    /// context menu and the menu call them. Each test starts the program on a database of its own.
+    /// </summary>
+    public class ComputerImportTests : IDisposable
+    {
+        private readonly string dir = "/tmp/computer_" + Guid.NewGuid().ToString("N");
+        private readonly List<string> captions = new List<string>();
+
+        public ComputerImportTests()
+        {
+            Directory.CreateDirectory(dir);
+            // TORVETO.ini beside the program names the folder of the database.
+            File.WriteAllText(Path.Combine(LanriRia.DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini"),
+                "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
+            new Form_Main();
+            Assert.True(ti.form_Main_Code.Init_Main());
+        }
+
+        public void Dispose()
+        {
+            ti.form_Main.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Runs the job while a timer answers its dialogs: message boxes are closed (their caption
+        /// is kept), the dialog of type T goes to the given action once.
+        /// </summary>
+        private void Run<T>(Action job, Action<T> dialog) where T : Form
+        {
+            var handled = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Visible || !form.Modal || handled.Contains(form)) continue;
+                        if (form.GetType().Name == "MessageBoxForm") { captions.Add(form.Text); form.Close(); return; }
+                        if (form is T t) { handled.Add(form); form.BeginInvoke(dialog, t); return; }
+                    }
+                };
+                timer.Start();
+                job();
+            }
+        }
+
+        private TreeNode Knoten(string name)
+        {
+            return ti.userControl_Work.TreeView_Auswahl.Nodes.Find(name, true).FirstOrDefault();
+        }
+
+        private bool InDatenbank(string name)
+        {
+            var suchen = new TabelleComputer { Name = name };
+            ti.dbMain.Open();
+            bool gefunden = Tabelle_Computer_Global.Select_Name(ti.dbMain.Command, ref suchen);
+            ti.dbMain.Close();
+            return gefunden;
+        }
+
+        /// <summary>A group as the import puts it into the database, shown in the tree.</summary>
+        private TreeNode Gruppe(string name)
+        {
+            ti.dbMain.Open();
+            Tabelle_Gruppe_Global.Insert(ti.dbMain.Command, new TabelleGruppe { Name = name, NameShow = name, IDX_PARENTS = -1 });
+            ti.dbMain.Close();
+            ti.dbGruppe.initTable_SqlDb();
+            ti.userControl_Work_Code.Init(true);
+            return Knoten(name);
+        }
+
+        private static void Eingeben(Form_TORVETO_Computer form, string name, string mac)
+        {
+            form.TextBox_Name.Text = name;
+            form.ComboBox_MAC.Text = mac;
+            form.TextBox_PcwPwd.Text = "pcw";
+            form.Button_Speichern.PerformClick();
+        }
+
+        [Fact]
+        public void NeuerComputer_GespeichertInDatenbankUndBaum()
+        {
+            ti.userControl_Work.LastSelectNode = Gruppe("RAUM1");
+
+            Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsNeu_Click,
+                f => Eingeben(f, "pc01", "00:1a:2b:3c:4d:5e"));
+
+            Assert.Empty(captions);
+            Assert.True(InDatenbank("PC01"));
+            Assert.Equal("RAUM1", Knoten("PC01").Parent.Name);
+        }
+
+        [Fact]
+        public void NeuerComputer_UnvollständigeMac_WirdAbgewiesen()
+        {
+            ti.userControl_Work.LastSelectNode = Gruppe("RAUM2");
+            bool offen = false;
+
+            Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsNeu_Click, f =>
+            {
+                Eingeben(f, "pc02", "00:1A:2B");
+                offen = f.Visible;
+                f.Close();
+            });
+
+            // The error, then the question whether to cancel; the dialog stayed open in between.
+            Assert.Equal(TORVETO.RESOURCE.Resource_Main.Action22_Computer_speichern, captions.First());
+            Assert.True(offen);
+            Assert.False(InDatenbank("PC02"));
+        }
+
+        private string Csv(params string[] zeilen)
+        {
+            string path = Path.Combine(dir, "import.csv");
+            File.WriteAllLines(path, new[] { "Computername;MAC;Gruppe;Beschreibung" }.Concat(zeilen));
+            return path;
+        }
+
+        [Fact]
+        public void Import_LegtGruppenUndComputerAn()
+        {
+            string csv = Csv("PC10;00-1A-2B-3C-4D-10;RAUM10;erster", "PC11;00:1A:2B:3C:4D:11;RAUM11;");
+
+            Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, import =>
+            {
+                import.TextBox_DateiCSV.Text = csv;
+                import.Button_Vorschau.PerformClick();
+                import.Button_Import.PerformClick();
+            });
+
+            Assert.True(InDatenbank("PC10"));
+            Assert.True(InDatenbank("PC11"));
+            Assert.Equal("RAUM10", Knoten("PC10").Parent.Name);
+            Assert.Equal("RAUM11", Knoten("PC11").Parent.Name);
+            Assert.Equal("00:1A:2B:3C:4D:10", ti.dbComputer.getDS_Name("PC10").MAC_Adresse);
+        }
+
+        [Fact]
+        public void ImportVorschau_MarkiertDoppeltenNamen()
+        {
+            string csv = Csv("PC20;00:1A:2B:3C:4D:20;RAUM20;", "pc20;00:1A:2B:3C:4D:21;RAUM20;");
+            Form_TORVETO_Import import = null;
+
+            Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, f =>
+            {
+                import = f;
+                import.TextBox_DateiCSV.Text = csv;
+                import.Button_Vorschau.PerformClick();
+                f.Close();
+            });
+
+            Assert.False(import.Button_Import.Enabled);
+            Assert.Equal(Color.OrangeRed, import.DataGridView_Computer.Rows[1].Cells[0].Style.BackColor);
+            Assert.Contains("Zeile 2 Computername: Der Eintrag ist doppelt", import.RichtTextBox_Fuß.Text);
+            Assert.False(InDatenbank("PC20"));
+        }
+    }
+}
