@@ -76,6 +76,10 @@ namespace TORVETO
             panel_DKI.SuspendLayout();
             SuspendLayout();
             // 
+            // panel_Title
+            // 
+            panel_Title.Size = new Size(520, 35);
+            // 
             // inputs
             // 
             textBox_Name.Location = new Point(175, 50);

@@ -42,6 +42,12 @@ namespace TORVETO
             ((System.ComponentModel.ISupportInitialize)dataGridView_Computer).BeginInit();
             SuspendLayout();
             // 
+            // panel_Title
+            // 
+            button_Max.Location = new Point(760, 0);
+            button_Min.Location = new Point(720, 0);
+            panel_Title.Size = new Size(800, 35);
+            // 
             // richtTextBox_Kopf
             // 
             richtTextBox_Kopf.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;

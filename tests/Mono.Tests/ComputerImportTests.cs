@@ -38,7 +38,8 @@ namespace Mono.Tests
 
         /// <summary>
         /// Runs the job while a timer answers its dialogs: message boxes are closed (their caption
-        /// is kept), the dialog of type T goes to the given action once.
+        /// is kept), the dialog of type T goes to the given action once, run after the tick, since
+        /// Mono fires no tick while one is running.
         /// </summary>
         private void Run<T>(Action job, Action<T> dialog) where T : Form
         {
