@@ -125,6 +125,40 @@ namespace Mono.Tests
             Assert.False(InDatenbank("PC02"));
         }
 
+        [Fact]
+        public void GruppeBearbeiten_ÜbernimmtKennwortUndLizenzFürAlle()
+        {
+            Gruppe("RAUM3");
+            foreach (string name in new[] { "PC03", "PC04" })
+            {
+                var ds = new DKI_Library.TypDKI.ListComputer();
+                ds.Computer.Name = name;
+                ds.Gruppe.Name = "RAUM3";
+                ds.PcwPwd.Password = name;
+                ti.dkiDbComputer.Speichern(ds, true);
+            }
+            ti.userControl_Work_Code.Init(true);
+            ti.userControl_Work.LastControl = ti.userControl_Work.TreeView_Auswahl;
+            ti.userControl_Work.LastSelectNode = Knoten("RAUM3");
+            ti.userControl_Work.LastNodeTyp = "Gruppe";
+            string kennwortVorher = null;
+
+            Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsBearbeiten_Click, f =>
+            {
+                kennwortVorher = f.TextBox_PcwPwd.Text;
+                f.TextBox_PcwPwd.Text = "pcw";
+                f.ComboBox_Lizenz.Text = "ABCDE-FGHIJ";
+                f.Button_Speichern.PerformClick();
+            });
+
+            Assert.Equal(TORVETO.RESOURCE.Resource_Main.String34_Verschieden, kennwortVorher);
+            foreach (string name in new[] { "PC03", "PC04" })
+            {
+                Assert.Equal("pcw", ti.dbComputer.GetDsList(name).PcwPwd.Password);
+                Assert.Equal("ABCDE-FGHIJ", ti.dbComputer.GetDsList(name).Lizenz.Name);
+            }
+        }
+
         private string Csv(params string[] zeilen)
         {
             string path = Path.Combine(dir, "import.csv");
