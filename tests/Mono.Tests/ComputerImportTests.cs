@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -13,47 +12,49 @@ namespace Mono.Tests
 {
     /// <summary>
     /// TORVETO's computer dialog and CSV import, driven from the main window's code as the
-    /// context menu and the menu call them. Each test starts the program on a database of its own.
+    /// context menu and the menu call them, on the tests' UI thread (TorvetoTests' Ui, which also
+    /// answers the message boxes). Each test starts the program on a database of its own.
     /// </summary>
+    [Collection("TORVETO")]
     public class ComputerImportTests : IDisposable
     {
         private readonly string dir = "/tmp/computer_" + Guid.NewGuid().ToString("N");
-        private readonly List<string> captions = new List<string>();
+        private readonly string ini = Path.Combine(LanriRia.DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini");
 
         public ComputerImportTests()
         {
             Directory.CreateDirectory(dir);
             // TORVETO.ini beside the program names the folder of the database.
-            File.WriteAllText(Path.Combine(LanriRia.DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini"),
-                "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
-            new Form_Main();
-            Assert.True(ti.form_Main_Code.Init_Main());
+            File.WriteAllText(ini, "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
+            Ui.Messages.Clear();
+            Ui.Run(() =>
+            {
+                new Form_Main();
+                Assert.True(ti.form_Main_Code.Init_Main());
+            });
         }
 
         public void Dispose()
         {
-            ti.form_Main.Dispose();
+            Ui.Run(() => { ti.form_Main.Dispose(); ti.form_Main = null; });
             Directory.Delete(dir, true);
+            File.Delete(ini);
         }
 
         /// <summary>
-        /// Runs the job while a timer answers its dialogs: message boxes are closed (their caption
-        /// is kept), the dialog of type T goes to the given action once, run after the tick, since
-        /// Mono fires no tick while one is running.
+        /// Runs the job while a timer hands the dialog of type T, once it is shown, to the given
+        /// action, run after the tick, since Mono fires no tick while one is running.
         /// </summary>
-        private void Run<T>(Action job, Action<T> dialog) where T : Form
+        private static void Run<T>(Action job, Action<T> dialog) where T : Form
         {
-            var handled = new HashSet<Form>();
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!form.Visible || !form.Modal || handled.Contains(form)) continue;
-                        if (form.GetType().Name == "MessageBoxForm") { captions.Add(form.Text); form.Close(); return; }
-                        if (form is T t) { handled.Add(form); form.BeginInvoke(dialog, t); return; }
-                    }
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                    if (form == null) return;
+                    timer.Stop();
+                    form.BeginInvoke(dialog, form);
                 };
                 timer.Start();
                 job();
@@ -96,67 +97,75 @@ namespace Mono.Tests
         [Fact]
         public void NeuerComputer_GespeichertInDatenbankUndBaum()
         {
-            ti.userControl_Work.LastSelectNode = Gruppe("RAUM1");
+            Ui.Run(() =>
+            {
+                ti.userControl_Work.LastSelectNode = Gruppe("RAUM1");
 
-            Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsNeu_Click,
-                f => Eingeben(f, "pc01", "00:1a:2b:3c:4d:5e"));
+                Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsNeu_Click,
+                    f => Eingeben(f, "pc01", "00:1a:2b:3c:4d:5e"));
 
-            Assert.Empty(captions);
-            Assert.True(InDatenbank("PC01"));
-            Assert.Equal("RAUM1", Knoten("PC01").Parent.Name);
+                Assert.Empty(Ui.Messages);
+                Assert.True(InDatenbank("PC01"));
+                Assert.Equal("RAUM1", Knoten("PC01").Parent.Name);
+            });
         }
 
         [Fact]
         public void NeuerComputer_UnvollständigeMac_WirdAbgewiesen()
         {
-            ti.userControl_Work.LastSelectNode = Gruppe("RAUM2");
-            bool offen = false;
-
-            Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsNeu_Click, f =>
+            Ui.Run(() =>
             {
-                Eingeben(f, "pc02", "00:1A:2B");
-                offen = f.Visible;
-                f.Close();
-            });
+                ti.userControl_Work.LastSelectNode = Gruppe("RAUM2");
+                bool offen = false;
 
-            // The error, then the question whether to cancel; the dialog stayed open in between.
-            Assert.Equal(TORVETO.RESOURCE.Resource_Main.Action22_Computer_speichern, captions.First());
-            Assert.True(offen);
-            Assert.False(InDatenbank("PC02"));
+                Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsNeu_Click, f =>
+                {
+                    Eingeben(f, "pc02", "00:1A:2B");
+                    offen = f.Visible;
+                    f.Close();
+                });
+
+                Assert.Contains(ti.xxFormat(TORVETO.RESOURCE.Resource_Main.Error07_Die_MAC_Adresse__ist_nicht_vollständig__Speichern_wird_abgebrochen, "00:1A:2B"), Ui.Messages);
+                Assert.True(offen);
+                Assert.False(InDatenbank("PC02"));
+            });
         }
 
         [Fact]
         public void GruppeBearbeiten_ÜbernimmtKennwortUndLizenzFürAlle()
         {
-            Gruppe("RAUM3");
-            foreach (string name in new[] { "PC03", "PC04" })
+            Ui.Run(() =>
             {
-                var ds = new DKI_Library.TypDKI.ListComputer();
-                ds.Computer.Name = name;
-                ds.Gruppe.Name = "RAUM3";
-                ds.PcwPwd.Password = name;
-                ti.dkiDbComputer.Speichern(ds, true);
-            }
-            ti.userControl_Work_Code.Init(true);
-            ti.userControl_Work.LastControl = ti.userControl_Work.TreeView_Auswahl;
-            ti.userControl_Work.LastSelectNode = Knoten("RAUM3");
-            ti.userControl_Work.LastNodeTyp = "Gruppe";
-            string kennwortVorher = null;
+                Gruppe("RAUM3");
+                foreach (string name in new[] { "PC03", "PC04" })
+                {
+                    var ds = new DKI_Library.TypDKI.ListComputer();
+                    ds.Computer.Name = name;
+                    ds.Gruppe.Name = "RAUM3";
+                    ds.PcwPwd.Password = name;
+                    ti.dkiDbComputer.Speichern(ds, true);
+                }
+                ti.userControl_Work_Code.Init(true);
+                ti.userControl_Work.LastControl = ti.userControl_Work.TreeView_Auswahl;
+                ti.userControl_Work.LastSelectNode = Knoten("RAUM3");
+                ti.userControl_Work.LastNodeTyp = "Gruppe";
+                string kennwortVorher = null;
 
-            Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsBearbeiten_Click, f =>
-            {
-                kennwortVorher = f.TextBox_PcwPwd.Text;
-                f.TextBox_PcwPwd.Text = "pcw";
-                f.ComboBox_Lizenz.Text = "ABCDE-FGHIJ";
-                f.Button_Speichern.PerformClick();
+                Run<Form_TORVETO_Computer>(ti.userControl_Work_Code_Computer.ContextMenu_Computer_DsBearbeiten_Click, f =>
+                {
+                    kennwortVorher = f.TextBox_PcwPwd.Text;
+                    f.TextBox_PcwPwd.Text = "pcw";
+                    f.ComboBox_Lizenz.Text = "ABCDE-FGHIJ";
+                    f.Button_Speichern.PerformClick();
+                });
+
+                Assert.Equal(TORVETO.RESOURCE.Resource_Main.String34_Verschieden, kennwortVorher);
+                foreach (string name in new[] { "PC03", "PC04" })
+                {
+                    Assert.Equal("pcw", ti.dbComputer.GetDsList(name).PcwPwd.Password);
+                    Assert.Equal("ABCDE-FGHIJ", ti.dbComputer.GetDsList(name).Lizenz.Name);
+                }
             });
-
-            Assert.Equal(TORVETO.RESOURCE.Resource_Main.String34_Verschieden, kennwortVorher);
-            foreach (string name in new[] { "PC03", "PC04" })
-            {
-                Assert.Equal("pcw", ti.dbComputer.GetDsList(name).PcwPwd.Password);
-                Assert.Equal("ABCDE-FGHIJ", ti.dbComputer.GetDsList(name).Lizenz.Name);
-            }
         }
 
         private string Csv(params string[] zeilen)
@@ -170,39 +179,44 @@ namespace Mono.Tests
         public void Import_LegtGruppenUndComputerAn()
         {
             string csv = Csv("PC10;00-1A-2B-3C-4D-10;RAUM10;erster", "PC11;00:1A:2B:3C:4D:11;RAUM11;");
-
-            Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, import =>
+            Ui.Run(() =>
             {
-                import.TextBox_DateiCSV.Text = csv;
-                import.Button_Vorschau.PerformClick();
-                import.Button_Import.PerformClick();
-            });
+                Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, import =>
+                {
+                    import.TextBox_DateiCSV.Text = csv;
+                    import.Button_Vorschau.PerformClick();
+                    import.Button_Import.PerformClick();
+                });
 
-            Assert.True(InDatenbank("PC10"));
-            Assert.True(InDatenbank("PC11"));
-            Assert.Equal("RAUM10", Knoten("PC10").Parent.Name);
-            Assert.Equal("RAUM11", Knoten("PC11").Parent.Name);
-            Assert.Equal("00:1A:2B:3C:4D:10", ti.dbComputer.getDS_Name("PC10").MAC_Adresse);
+                Assert.True(InDatenbank("PC10"));
+                Assert.True(InDatenbank("PC11"));
+                Assert.Equal("RAUM10", Knoten("PC10").Parent.Name);
+                Assert.Equal("RAUM11", Knoten("PC11").Parent.Name);
+                Assert.Equal("00:1A:2B:3C:4D:10", ti.dbComputer.getDS_Name("PC10").MAC_Adresse);
+            });
         }
 
         [Fact]
         public void ImportVorschau_MarkiertDoppeltenNamen()
         {
             string csv = Csv("PC20;00:1A:2B:3C:4D:20;RAUM20;", "pc20;00:1A:2B:3C:4D:21;RAUM20;");
-            Form_TORVETO_Import import = null;
-
-            Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, f =>
+            Ui.Run(() =>
             {
-                import = f;
-                import.TextBox_DateiCSV.Text = csv;
-                import.Button_Vorschau.PerformClick();
-                f.Close();
-            });
+                Form_TORVETO_Import import = null;
 
-            Assert.False(import.Button_Import.Enabled);
-            Assert.Equal(Color.OrangeRed, import.DataGridView_Computer.Rows[1].Cells[0].Style.BackColor);
-            Assert.Contains("Zeile 2 Computername: Der Eintrag ist doppelt", import.RichtTextBox_Fuß.Text);
-            Assert.False(InDatenbank("PC20"));
+                Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, f =>
+                {
+                    import = f;
+                    f.TextBox_DateiCSV.Text = csv;
+                    f.Button_Vorschau.PerformClick();
+                    f.Close();
+                });
+
+                Assert.False(import.Button_Import.Enabled);
+                Assert.Equal(Color.OrangeRed, import.DataGridView_Computer.Rows[1].Cells[0].Style.BackColor);
+                Assert.Contains("Zeile 2 Computername: Der Eintrag ist doppelt", import.RichtTextBox_Fuß.Text);
+                Assert.False(InDatenbank("PC20"));
+            });
         }
     }
 }
