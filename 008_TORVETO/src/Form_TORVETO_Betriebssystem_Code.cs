@@ -218,8 +218,8 @@ namespace TORVETO
         }
         public void DS_Löschen()
         {
-          // Only Cancel aborts here; any other answer, including No, goes on to delete.
-          if (DranodorMBox.Question_YesNo(Resource_Main.Question08_Möchten_Sie_die_Einstellung_wirklich_löschen, Resource_Main.Action28_Einstellung_löschen) == DialogResult.Cancel) return;
+          // Only Yes goes on to delete.
+          if (DranodorMBox.Question_YesNo(Resource_Main.Question08_Möchten_Sie_die_Einstellung_wirklich_löschen, Resource_Main.Action28_Einstellung_löschen) != DialogResult.Yes) return;
 
           // The connection is opened before the selection is read, so the early return for -1 has
           // to close it again.
