@@ -1,7 +1,6 @@
 using TORVETO.RESOURCE;
-using QUATEREX_Library.TypQUATEREX;
+using static DKI_Library.TypDKI;
 using LanriRia;
-using LanriRia.Memory;
 using SQL_Library;
 using static SQL_Library.Typ;
 using System;
@@ -24,7 +23,7 @@ namespace TORVETO
         public TORVETO_Kopieren torvetoKopieren_PXE;
         private TORVETO_Kopieren torvetoKopieren_Setup;
 
-        private DRANODORIniFile _iniTORVETO;
+        private DKSIniFile _iniTORVETO;
         private bool _changeFreigabe =true;
         private TorvetoWIM _setISO = new TorvetoWIM();
 
@@ -42,7 +41,7 @@ namespace TORVETO
           // the handle is rebuilt on every Init, so each refresh after a wizard run opens it
           // again.
           string fileName = Path.Combine(DRANODOR_File.application_getVerzeichnisQUATEREX(), "TORVETO.ini");
-          _iniTORVETO = new DRANODORIniFile(fileName);
+          _iniTORVETO = new DKSIniFile(fileName);
           Init_BetriebsSystem();
           Init_Programm();
           Init_Button();
@@ -218,8 +217,8 @@ namespace TORVETO
         }
         public void DS_Löschen()
         {
-          // Only Cancel aborts here; any other answer, including No, goes on to delete.
-          if (DranodorMBox.Question_YesNo(Resource_Main.Question08_Möchten_Sie_die_Einstellung_wirklich_löschen, Resource_Main.Action28_Einstellung_löschen) == DialogResult.Cancel) return;
+          // Only Yes goes on to delete.
+          if (DranodorMBox.Question_YesNo(Resource_Main.Question08_Möchten_Sie_die_Einstellung_wirklich_löschen, Resource_Main.Action28_Einstellung_löschen) != DialogResult.Yes) return;
 
           // The connection is opened before the selection is read, so the early return for -1 has
           // to close it again.
