@@ -45,6 +45,12 @@ namespace DKI_Library
       this.checkBox_Zeilenumbruch = new IST_Library.IST_CheckBox();
       this.SuspendLayout();
       // 
+      // panel_Title
+      // 
+      this.panel_Title.Size = new System.Drawing.Size(500, 35);
+      this.button_Max.Location = new System.Drawing.Point(460, 0);
+      this.button_Min.Location = new System.Drawing.Point(420, 0);
+      // 
       // textBox_Datei
       // 
       this.textBox_Datei.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
