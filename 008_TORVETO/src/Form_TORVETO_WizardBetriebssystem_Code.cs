@@ -1043,7 +1043,7 @@ namespace TORVETO
             if (string.IsNullOrEmpty(_form.TextBox_Name.Text.Trim()))
             {
                 ok = false;
-                Check_InfoWR("- Der Name darf nicht leer sei");
+                Check_InfoWR("- Der Name darf nicht leer sein");
             }
 
             //Imageordnr / Versionen
@@ -1228,7 +1228,7 @@ namespace TORVETO
             Check_InfoClear();
             if (string.IsNullOrEmpty(_form.TextBox_AdminKennwort.Text.Trim()))
             {
-                Check_InfoWR("- Das Administratorkennwort darf nicht leer");
+                Check_InfoWR("- Das Administratorkennwort darf nicht leer sein");
                 ok = false;
             }
 
