@@ -448,7 +448,7 @@ namespace TORVETO
 			_form.Button_Vorschau.Enabled = true;
 			if (!DKS_File.fileExists(_form.TextBox_DateiCSV.Text))
 			{
-				if (!string.IsNullOrEmpty(_form.TextBox_DateiCSV.Text)) Info_WR(string.Format(" Die Datei <{0}> wurde ich gefunden", _form.TextBox_DateiCSV.Text));
+				if (!string.IsNullOrEmpty(_form.TextBox_DateiCSV.Text)) Info_WR(string.Format(" Die Datei <{0}> wurde nicht gefunden", _form.TextBox_DateiCSV.Text));
 				_form.Button_Vorschau.Enabled = false;
 				_form.Button_Import.Enabled = false;
 			}
