@@ -417,6 +417,8 @@ namespace Mono.Tests
     internal static class Ui
     {
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>Another answer than Yes / OK, given as the box's result.</summary>
+        public static DialogResult Reply = DialogResult.Yes;
         private static Control marshal;
 
         public static void Run(Action action)
@@ -458,6 +460,7 @@ namespace Mono.Tests
                 // The text of the box is kept in one of its fields.
                 foreach (FieldInfo f in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                     if (f.FieldType == typeof(string) && f.GetValue(form) is string text && text.Length > 0) Messages.Add(text);
+                if (Reply != DialogResult.Yes) { form.DialogResult = Reply; continue; }
                 var buttons = form.Controls.OfType<Button>().ToList();
                 var answer = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK) ?? buttons.First();
                 answer.PerformClick();
