@@ -190,6 +190,31 @@ namespace Mono.Tests
             });
         }
 
+        /// <summary>Bearbeiten saves the changes into the same row.</summary>
+        [Fact]
+        public void Edit_SavesIntoSameRow()
+        {
+            Ui.Run(() =>
+            {
+                Save("Raum");
+                int idx = ti.torveto_DB_Einstellungen.GetDs_List("Raum").Einstellungen.IDX;
+                OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
+                {
+                    wizard.Code.Button_Weiter_Click();
+                    wizard.Code.Button_Weiter_Click();
+                    wizard.TextBox_AdminKennwort.Text = "neu";
+                    Finish(wizard);
+                });
+                ListWith("Raum").ContextMenu_Bearbeiten.PerformClick();
+                Rethrow();
+
+                Assert.Equal(1, Count("Raum"));
+                var ds = ti.torveto_DB_Einstellungen.GetDs_List("Raum");
+                Assert.Equal(idx, ds.Einstellungen.IDX);
+                Assert.Equal("neu", ds.Logon_Admin.Password);
+            });
+        }
+
         /// <summary>
         /// Kopieren opens the wizard on the selected profile with the name emptied; saved under a
         /// new name it is a new row beside the original.
