@@ -181,7 +181,7 @@ namespace Mono.Tests
             string csv = Csv("PC10;00-1A-2B-3C-4D-10;RAUM10;erster", "PC11;00:1A:2B:3C:4D:11;RAUM11;");
             Ui.Run(() =>
             {
-                Run<Form_TORVETO_Import>(ti.userControl_Work_Code_Computer.Computer_Import, import =>
+                Run<Form_TORVETO_Import>(((ToolStripMenuItem)ti.form_Main.MainMenuStrip.Items[1]).DropDownItems["toolStripMenuItem_ComputerImport"].PerformClick, import =>
                 {
                     import.TextBox_DateiCSV.Text = csv;
                     import.Button_Vorschau.PerformClick();

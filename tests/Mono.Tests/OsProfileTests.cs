@@ -173,7 +173,7 @@ namespace Mono.Tests
                     list.Button_Neu.PerformClick();
                     list.Close();
                 });
-                ti.form_Main_Code.Betriebssysteme_Click();
+                ((ToolStripMenuItem)ti.form_Main.MainMenuStrip.Items[1]).DropDownItems["toolStripMenuItem_Betriebssysteme"].PerformClick();
                 Rethrow();
 
                 ti.torveto_DB_Einstellungen.Init_Main();
