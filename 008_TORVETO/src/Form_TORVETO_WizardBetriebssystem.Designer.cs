@@ -426,8 +426,8 @@ namespace TORVETO
             // 
             // comboBox_WinReg_Produktschlüssel
             // 
-            comboBox_WinReg_Produktschlüssel.Location = new Point(470, 37);
-            comboBox_WinReg_Produktschlüssel.Size = new Size(200, 23);
+            comboBox_WinReg_Produktschlüssel.Location = new Point(458, 37);
+            comboBox_WinReg_Produktschlüssel.Size = new Size(212, 23);
             comboBox_WinReg_Produktschlüssel.TabIndex = 4;
             comboBox_WinReg_Produktschlüssel.SelectedIndexChanged += ComboBox_RegistrierungKey_SelectedIndexChanged;
             comboBox_WinReg_Produktschlüssel.KeyPress += ComboBox_RegistrierungKey_KeyPress;
@@ -441,8 +441,8 @@ namespace TORVETO
             // 
             // textBox_WinReg_Besitzer
             // 
-            textBox_WinReg_Besitzer.Location = new Point(470, 65);
-            textBox_WinReg_Besitzer.Size = new Size(200, 21);
+            textBox_WinReg_Besitzer.Location = new Point(458, 65);
+            textBox_WinReg_Besitzer.Size = new Size(212, 21);
             textBox_WinReg_Besitzer.TabIndex = 5;
             textBox_WinReg_Besitzer.TextChanged += Change_Value;
             // 
@@ -454,8 +454,8 @@ namespace TORVETO
             // 
             // textBox_WinReg_Organisation
             // 
-            textBox_WinReg_Organisation.Location = new Point(470, 93);
-            textBox_WinReg_Organisation.Size = new Size(200, 21);
+            textBox_WinReg_Organisation.Location = new Point(458, 93);
+            textBox_WinReg_Organisation.Size = new Size(212, 21);
             textBox_WinReg_Organisation.TabIndex = 6;
             textBox_WinReg_Organisation.TextChanged += Change_Value;
             // 
