@@ -154,6 +154,7 @@ namespace TORVETO
             Init_Page00_ComboBox_WindowsArchitektur();
 
             Init_Page00_ComboBox_WindowsKey();
+            _form.CheckBox_WindowsAktivierung.Checked = !string.IsNullOrEmpty(_einstellungen.WinReg.Key);
 
             _form.RadioButton_BeaufInstall_Individuell.Checked = _einstellungen.Einstellungen.PcName_Individuell;
             _form.RadioButton_BeaufInstall_Stamm.Checked = !_einstellungen.Einstellungen.PcName_Individuell;

@@ -111,6 +111,10 @@ namespace Mono.Tests
         {
             var wizard = NewWizard();
             Installation(wizard, name);
+            wizard.CheckBox_WindowsAktivierung.Checked = true;
+            wizard.ComboBox_WinReg_Produktschlüssel.Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
+            wizard.TextBox_WinReg_Besitzer.Text = "Besitzer";
+            wizard.TextBox_WinReg_Organisation.Text = "Firma";
             wizard.Code.Button_Weiter_Click();
             wizard.Code.Button_Weiter_Click();
             wizard.TextBox_AdminKennwort.Text = "geheim";
@@ -190,7 +194,7 @@ namespace Mono.Tests
             });
         }
 
-        /// <summary>Bearbeiten saves the changes into the same row.</summary>
+        /// <summary>Bearbeiten saves the changes into the same row and keeps the product key.</summary>
         [Fact]
         public void Edit_SavesIntoSameRow()
         {
@@ -212,6 +216,7 @@ namespace Mono.Tests
                 var ds = ti.torveto_DB_Einstellungen.GetDs_List("Raum");
                 Assert.Equal(idx, ds.Einstellungen.IDX);
                 Assert.Equal("neu", ds.Logon_Admin.Password);
+                Assert.Equal("AAAAA-BBBBB-CCCCC-DDDDD-EEEEE", ds.WinReg.Key);
             });
         }
 
