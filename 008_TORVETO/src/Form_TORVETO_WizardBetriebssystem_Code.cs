@@ -1044,7 +1044,7 @@ namespace TORVETO
             if (string.IsNullOrEmpty(_form.TextBox_Name.Text.Trim()))
             {
                 ok = false;
-                Check_InfoWR("- Der Name darf nicht leer sein");
+                Check_InfoWR("- Der Name darf nicht leer sei");
             }
 
             //Imageordnr / Versionen
@@ -1229,7 +1229,7 @@ namespace TORVETO
             Check_InfoClear();
             if (string.IsNullOrEmpty(_form.TextBox_AdminKennwort.Text.Trim()))
             {
-                Check_InfoWR("- Das Administratorkennwort darf nicht leer sein");
+                Check_InfoWR("- Das Administratorkennwort darf nicht leer");
                 ok = false;
             }
 
