@@ -197,12 +197,6 @@ EXPORT DWORD GetPrivateProfileString(const char *section, const char *key, const
 	return copy_value(buf, size, def, len);
 }
 
-EXPORT DWORD GetPrivateProfileStringA(const char *section, const char *key, const char *def,
-                                      char *buf, DWORD size, const char *file)
-{
-	return GetPrivateProfileString(section, key, def, buf, size, file);
-}
-
 /* Sets key=value in the section (creating both as needed); value NULL deletes the key, key NULL
  * deletes the whole section. */
 EXPORT BOOL WritePrivateProfileString(const char *section, const char *key, const char *value,
@@ -266,12 +260,6 @@ EXPORT BOOL WritePrivateProfileString(const char *section, const char *key, cons
 	return ok;
 }
 
-EXPORT BOOL WritePrivateProfileStringA(const char *section, const char *key, const char *value,
-                                       const char *file)
-{
-	return WritePrivateProfileString(section, key, value, file);
-}
-
 /* ---------- stand-in UEFI firmware ---------- */
 
 #define FIRMWARE_TYPE_BIOS 1
@@ -327,11 +315,6 @@ EXPORT DWORD GetFirmwareEnvironmentVariable(const char *name, const char *guid, 
 	return n;
 }
 
-EXPORT DWORD GetFirmwareEnvironmentVariableA(const char *name, const char *guid, void *buf, DWORD size)
-{
-	return GetFirmwareEnvironmentVariable(name, guid, buf, size);
-}
-
 /* Writes the variable; size 0 deletes it. */
 EXPORT BOOL SetFirmwareEnvironmentVariable(const char *name, const char *guid, const void *buf, DWORD size)
 {
@@ -350,9 +333,4 @@ EXPORT BOOL SetFirmwareEnvironmentVariable(const char *name, const char *guid, c
 	if (ok && rename(tmp, path) != 0) ok = 0;
 	if (!ok) { unlink(tmp); errno = ERROR_INVALID_FUNCTION; }
 	return ok;
-}
-
-EXPORT BOOL SetFirmwareEnvironmentVariableA(const char *name, const char *guid, const void *buf, DWORD size)
-{
-	return SetFirmwareEnvironmentVariable(name, guid, buf, size);
 }
