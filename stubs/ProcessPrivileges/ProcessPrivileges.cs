@@ -14,8 +14,7 @@ namespace ProcessPrivileges
     public enum PrivilegeState
     {
         Disabled,
-        Enabled,
-        Removed
+        Enabled
     }
 
     public enum AdjustPrivilegeResult
