@@ -25,8 +25,12 @@ namespace Mono.Tests {
         }
 
         private static bool HasColumn(SQLiteCommand command, string table, string column) {
-            command.CommandText = $"SELECT COUNT(*) FROM pragma_table_info('{table}') WHERE name = '{column}'";
-            return Convert.ToInt32(command.ExecuteScalar()) == 1;
+            command.CommandText = "SELECT COUNT(*) FROM pragma_table_info(@table) WHERE name = @column";
+            command.Parameters.AddWithValue("@table", table);
+            command.Parameters.AddWithValue("@column", column);
+            var count = Convert.ToInt32(command.ExecuteScalar());
+            command.Parameters.Clear();
+            return count == 1;
         }
 
         [Fact]
@@ -75,7 +79,10 @@ namespace Mono.Tests {
             Exec(command, "CREATE TABLE GLOBAL_VERSION (Name TEXT, Version INTEGER, LastChange TEXT, Info TEXT)");
             foreach (var row in new[] { "GLOBAL_VERSION|1", "DB_TYP|1", "GLOBAL_GROUPS|1", "OSD_GLOBAL|1", "OSD_EINSTELLUNGEN|4", "OSD_SYSTEM|1", "DKI_PAKET|1", "GLOBAL_COMPUTER2|1" }) {
                 var v = row.Split('|');
-                Exec(command, $"INSERT INTO GLOBAL_VERSION VALUES ('{v[0]}', {v[1]}, '', 'First')");
+                command.Parameters.AddWithValue("@name", v[0]);
+                command.Parameters.AddWithValue("@version", Convert.ToInt32(v[1]));
+                Exec(command, "INSERT INTO GLOBAL_VERSION VALUES (@name, @version, '', 'First')");
+                command.Parameters.Clear();
             }
             Exec(command, "CREATE TABLE GLOBAL_GROUPS (IDX INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT)");
             Exec(command, "CREATE TABLE OSD_GLOBAL (IDX INTEGER PRIMARY KEY, Freigabe_Name TEXT, Freigabe_Benutzer TEXT, Freigabe_Kennwort TEXT, IDX_LAST_SYSTEM INTEGER)");
