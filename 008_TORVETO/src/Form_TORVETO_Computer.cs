@@ -78,7 +78,6 @@ namespace TORVETO
         public IST_TextBox TextBox_ShareName { get => textBox_ShareName; set => textBox_ShareName = value; }
         public IST_TextBox TextBox_ShareUser { get => textBox_ShareUser; set => textBox_ShareUser = value; }
         public IST_TextBox TextBox_SharePassword { get => textBox_SharePassword; set => textBox_SharePassword = value; }
-        public IST_Button2_Small Button_Vorgabe { get => button_Vorgabe; set => button_Vorgabe = value; }
         public IST_Button2_Small Button_Abbrechen { get => button_Abbrechen; set => button_Abbrechen = value; }
         public IST_Button1_Small Button_Speichern { get => button_Speichern; set => button_Speichern = value; }
         #endregion

@@ -51,7 +51,6 @@ namespace TORVETO
         public IST_RichTextBox RichtTextBox_Kopf { get => richtTextBox_Kopf; set => richtTextBox_Kopf = value; }
         public IST_RichTextBox RichtTextBox_Fuß { get => richtTextBox_Fuß; set => richtTextBox_Fuß = value; }
         public IST_TextBox TextBox_DateiCSV { get => textBox_DateiCSV; set => textBox_DateiCSV = value; }
-        public Button Button_DateiCSV { get => button_DateiCSV; set => button_DateiCSV = value; }
         public IST_DataGridView DataGridView_Computer { get => dataGridView_Computer; set => dataGridView_Computer = value; }
         public IST_Button1_Small Button_Vorschau { get => button_Vorschau; set => button_Vorschau = value; }
         public IST_Button1_Small Button_Import { get => button_Import; set => button_Import = value; }

@@ -40,8 +40,6 @@ namespace TORVETO
         public IST_Label9_BlackWhite Label_Datenpartition { get => label_Datenpartition; set => label_Datenpartition = value; }
         public IST_Label9_BlackWhite Label_Computername { get => label_Computername; set => label_Computername = value; }
         public IST_Label9_BlackWhite Label_Gruppe { get => label_Gruppe; set => label_Gruppe = value; }
-        public IST_Label10_BlackWhite Label_BetriebssystemInstallation { get => label_BetriebssystemInstallation; set => label_BetriebssystemInstallation = value; }
-        public IST_Label10_BlackWhite Label_BetriebssystemFestplatte { get => label_BetriebssystemFestplatte; set => label_BetriebssystemFestplatte = value; }
         public IST_TextBox TextBox_Produktschlüssel { get => textBox_Produktschlüssel; set => textBox_Produktschlüssel = value; }
         public Timer Timer_Refresh { get => timer_Refresh; set => timer_Refresh = value; }
         public ExtendedTreeView.ExtendedTreeViewControl TreeView_Auswahl { get => treeView_Auswahl; set => treeView_Auswahl = value; }
