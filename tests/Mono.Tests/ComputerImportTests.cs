@@ -16,54 +16,19 @@ namespace Mono.Tests
     /// answers the message boxes). Each test starts the program on a database of its own.
     /// </summary>
     [Collection("TORVETO")]
-    public class ComputerImportTests : IDisposable
+    public class ComputerImportTests : TorvetoProgramm
     {
-        private readonly string dir = "/tmp/computer_" + Guid.NewGuid().ToString("N");
-        private readonly string ini = Path.Combine(LanriRia.DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini");
-
         public ComputerImportTests()
         {
-            Directory.CreateDirectory(dir);
-            // TORVETO.ini beside the program names the folder of the database.
-            File.WriteAllText(ini, "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
-            Ui.Messages.Clear();
-            Ui.Run(() =>
-            {
-                new Form_Main();
-                Assert.True(ti.form_Main_Code.Init_Main());
-            });
+            Ui.Run(Starten);
         }
 
-        public void Dispose()
-        {
-            Ui.Run(() => { ti.form_Main.Dispose(); ti.form_Main = null; });
-            Directory.Delete(dir, true);
-            File.Delete(ini);
-        }
-
-        /// <summary>
-        /// Runs the job while a timer hands the dialog of type T, once it is shown, to the given
-        /// action, run after the tick, since Mono fires no tick while one is running.
-        /// </summary>
+        /// <summary>Runs the job; the dialog of type T that it shows is handed to the action.</summary>
         private static void Run<T>(Action job, Action<T> dialog) where T : Form
         {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                    if (form == null) return;
-                    timer.Stop();
-                    form.BeginInvoke(dialog, form);
-                };
-                timer.Start();
-                job();
-            }
-        }
-
-        private TreeNode Knoten(string name)
-        {
-            return ti.userControl_Work.TreeView_Auswahl.Nodes.Find(name, true).FirstOrDefault();
+            Ui.OnDialog(dialog);
+            job();
+            Ui.Rethrow();
         }
 
         private bool InDatenbank(string name)
@@ -83,7 +48,7 @@ namespace Mono.Tests
             ti.dbMain.Close();
             ti.dbGruppe.initTable_SqlDb();
             ti.userControl_Work_Code.Init(true);
-            return Knoten(name);
+            return Node(name);
         }
 
         private static void Eingeben(Form_TORVETO_Computer form, string name, string mac)
@@ -106,7 +71,7 @@ namespace Mono.Tests
 
                 Assert.Empty(Ui.Messages);
                 Assert.True(InDatenbank("PC01"));
-                Assert.Equal("RAUM1", Knoten("PC01").Parent.Name);
+                Assert.Equal("RAUM1", Node("PC01").Parent.Name);
             });
         }
 
@@ -147,7 +112,7 @@ namespace Mono.Tests
                 }
                 ti.userControl_Work_Code.Init(true);
                 ti.userControl_Work.LastControl = ti.userControl_Work.TreeView_Auswahl;
-                ti.userControl_Work.LastSelectNode = Knoten("RAUM3");
+                ti.userControl_Work.LastSelectNode = Node("RAUM3");
                 ti.userControl_Work.LastNodeTyp = "Gruppe";
                 string kennwortVorher = null;
 
@@ -190,8 +155,8 @@ namespace Mono.Tests
 
                 Assert.True(InDatenbank("PC10"));
                 Assert.True(InDatenbank("PC11"));
-                Assert.Equal("RAUM10", Knoten("PC10").Parent.Name);
-                Assert.Equal("RAUM11", Knoten("PC11").Parent.Name);
+                Assert.Equal("RAUM10", Node("PC10").Parent.Name);
+                Assert.Equal("RAUM11", Node("PC11").Parent.Name);
                 Assert.Equal("00:1A:2B:3C:4D:10", ti.dbComputer.getDS_Name("PC10").MAC_Adresse);
             });
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LanriRia;
 using TORVETO;
 using TORVETO.RESOURCE;
 using Xunit;
@@ -19,22 +18,16 @@ namespace Mono.Tests
     /// wizard is driven from a timer inside its modal loop.
     /// </summary>
     [Collection("TORVETO")]
-    public class OsProfileTests : IDisposable
+    public class OsProfileTests : TorvetoProgramm
     {
         const string Ordner = "Win10";
         const string Version = "Windows 10 Pro (10.0.19041) x64";
-        private readonly string dir = "/tmp/osprofile_" + Guid.NewGuid().ToString("N");
-        private readonly string ini = Path.Combine(DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini");
 
         public OsProfileTests()
         {
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(ini, "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
-            Ui.Messages.Clear();
             Ui.Run(() =>
             {
-                new Form_Main();
-                Assert.True(ti.form_Main_Code.Init_Main());
+                Starten();
                 ti.dbMain.Open();
                 var ordner = new TabelleWinImageOrdner { Ordner = Ordner, Path = Path.Combine(dir, Ordner) };
                 Tabelle_OSD_WinImageOrdner.Insert(ti.dbMain.Command, ordner);
@@ -46,41 +39,7 @@ namespace Mono.Tests
             });
         }
 
-        public void Dispose()
-        {
-            Ui.Run(() => { ti.form_Main.Dispose(); ti.form_Main = null; });
-            Directory.Delete(dir, true);
-            File.Delete(ini);
-        }
-
         #region Helpers
-        private static Exception dialogError;
-
-        /// <summary>
-        /// Runs act on the next modal dialog of type T from inside its message loop; an exception
-        /// closes the dialog and comes back from Rethrow.
-        /// </summary>
-        private static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.Cast<Form>().ToList().OfType<T>().LastOrDefault(f => f.Modal);
-                if (dialog == null) return;
-                timer.Dispose();
-                try { act(dialog); }
-                catch (Exception ex) { dialogError = dialogError ?? ex; dialog.Close(); }
-            };
-            timer.Start();
-        }
-
-        private static void Rethrow()
-        {
-            Exception ex = dialogError;
-            dialogError = null;
-            if (ex != null) throw new Exception("in a dialog", ex);
-        }
-
         /// <summary>A wizard as the list opens it for Neu, shown.</summary>
         private static Form_TORVETO_WizardBetriebssystem NewWizard()
         {
@@ -152,9 +111,9 @@ namespace Mono.Tests
         {
             Ui.Run(() =>
             {
-                OnDialog<Form_TORVETO_Betriebssystem>(list =>
+                Ui.OnDialog<Form_TORVETO_Betriebssystem>(list =>
                 {
-                    OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
+                    Ui.OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
                     {
                         Installation(wizard, "Büro");
                         wizard.CheckBox_WindowsAktivierung.Checked = true;
@@ -178,7 +137,7 @@ namespace Mono.Tests
                     list.Close();
                 });
                 ((ToolStripMenuItem)ti.form_Main.MainMenuStrip.Items[1]).DropDownItems["toolStripMenuItem_Betriebssysteme"].PerformClick();
-                Rethrow();
+                Ui.Rethrow();
 
                 ti.torveto_DB_Einstellungen.Init_Main();
                 var ds = ti.torveto_DB_Einstellungen.GetDs_List("Büro");
@@ -202,7 +161,7 @@ namespace Mono.Tests
             {
                 Save("Raum");
                 int idx = ti.torveto_DB_Einstellungen.GetDs_List("Raum").Einstellungen.IDX;
-                OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
+                Ui.OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
                 {
                     wizard.Code.Button_Weiter_Click();
                     wizard.Code.Button_Weiter_Click();
@@ -210,7 +169,7 @@ namespace Mono.Tests
                     Finish(wizard);
                 });
                 ListWith("Raum").ContextMenu_Bearbeiten.PerformClick();
-                Rethrow();
+                Ui.Rethrow();
 
                 Assert.Equal(1, Count("Raum"));
                 var ds = ti.torveto_DB_Einstellungen.GetDs_List("Raum");
@@ -231,14 +190,14 @@ namespace Mono.Tests
             {
                 Save("Labor");
                 string nameShown = null;
-                OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
+                Ui.OnDialog<Form_TORVETO_WizardBetriebssystem>(wizard =>
                 {
                     nameShown = wizard.TextBox_Name.Text;
                     wizard.TextBox_Name.Text = "Labor 2";
                     Finish(wizard);
                 });
                 ListWith("Labor").ContextMenu_Kopieren.PerformClick();
-                Rethrow();
+                Ui.Rethrow();
 
                 Assert.Equal(string.Empty, nameShown);
                 Assert.Equal(1, Count("Labor"));

@@ -25,28 +25,20 @@ namespace Mono.Tests
     /// and run one after the other; message boxes are answered on that thread.
     /// </summary>
     [Collection("TORVETO")]
-    public class TorvetoTests : IDisposable
+    public class TorvetoTests : TorvetoProgramm
     {
-        private readonly string dir = "/tmp/torveto_" + Guid.NewGuid().ToString("N");
         private readonly string share;
         private readonly string db;
-        private readonly string ini = Path.Combine(DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini");
 
         public TorvetoTests()
         {
             share = @"\\tmp\" + Path.GetFileName(dir);
             db = Path.Combine(dir, "TORVETO.dksdb");
-            Directory.CreateDirectory(dir);
-            // TORVETO.ini beside the program names the folder of the database.
-            File.WriteAllText(ini, "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
-            Ui.Messages.Clear();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Ui.Run(() => { if (ti.form_Main != null) { ti.form_Main.Dispose(); ti.form_Main = null; } });
-            Directory.Delete(dir, true);
-            File.Delete(ini);
+            base.Dispose();
             foreach (var arch in new[] { "x86", "x64" })
                 File.Delete(Path.Combine(DKS_File.application_getVerzeichnisDKI(), "SERVER/PXE/boot", arch, "winpe10_" + arch + ".wim"));
         }
@@ -73,9 +65,7 @@ namespace Mono.Tests
         /// </summary>
         private void Start(string architektur = "x64")
         {
-            Assert.True(Check_DLL.Main());
-            new Form_Main();
-            Assert.True(ti.form_Main_Code.Init_Main());
+            Starten();
             // Application.Run shows the window.
             ti.form_Main.Show();
 
@@ -154,9 +144,6 @@ namespace Mono.Tests
             c.Share.Name = c.Share.User = c.Share.Password = string.Empty;
             return c;
         }
-
-        private TreeNode Node(string name) =>
-            Uc.TreeView_Auswahl.Nodes.Find(name, true).Single();
 
         /// <summary>
         /// A tick as the tree sets it on a click, followed by the tree's AfterCheck event.
@@ -411,6 +398,41 @@ namespace Mono.Tests
     public class TorvetoCollection { }
 
     /// <summary>
+    /// The TORVETO tests' program: TORVETO.ini beside it names a folder under /tmp of the test's
+    /// own for the database; Dispose closes the main window and removes both.
+    /// </summary>
+    public abstract class TorvetoProgramm : IDisposable
+    {
+        protected readonly string dir = "/tmp/torveto_" + Guid.NewGuid().ToString("N");
+        protected readonly string ini = Path.Combine(DKS_File.application_getVerzeichnisDKI(), "TORVETO.ini");
+
+        protected TorvetoProgramm()
+        {
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(ini, "[DATEIEN]\nHDGmasterDirectory=" + dir + "\n");
+            Ui.Messages.Clear();
+        }
+
+        /// <summary>The start of Program.Main: Check_DLL, Form_Main, Init_Main (on the UI thread).</summary>
+        protected static void Starten()
+        {
+            Assert.True(Check_DLL.Main());
+            new Form_Main();
+            Assert.True(ti.form_Main_Code.Init_Main());
+        }
+
+        protected static TreeNode Node(string name) =>
+            ti.userControl_Work.TreeView_Auswahl.Nodes.Find(name, true).Single();
+
+        public virtual void Dispose()
+        {
+            Ui.Run(() => { if (ti.form_Main != null) { ti.form_Main.Dispose(); ti.form_Main = null; } });
+            Directory.Delete(dir, true);
+            File.Delete(ini);
+        }
+    }
+
+    /// <summary>
     /// One thread for every window of the tests, as a program has. Message boxes shown on it are
     /// answered by a timer: their texts go to Messages, the answer is Yes or OK.
     /// </summary>
@@ -420,6 +442,7 @@ namespace Mono.Tests
         /// <summary>Another answer than Yes / OK, given as the box's result.</summary>
         public static DialogResult Reply = DialogResult.Yes;
         private static Control marshal;
+        private static Exception dialogError;
 
         public static void Run(Action action)
         {
@@ -431,6 +454,31 @@ namespace Mono.Tests
                 catch (Exception ex) { error = ex; }
             }));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Runs act on the next modal dialog of type T from inside its message loop; an exception
+        /// closes the dialog and comes back from Rethrow.
+        /// </summary>
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.Cast<Form>().ToList().OfType<T>().LastOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Dispose();
+                try { act(dialog); }
+                catch (Exception ex) { dialogError = dialogError ?? ex; dialog.Close(); }
+            };
+            timer.Start();
+        }
+
+        public static void Rethrow()
+        {
+            Exception ex = dialogError;
+            dialogError = null;
+            if (ex != null) throw new Exception("in a dialog", ex);
         }
 
         private static void StartThread()
