@@ -2011,10 +2011,10 @@ namespace TORVETO
         { get { return this.advancedWizardPage_Einrichter1; } set { this.advancedWizardPage_Einrichter1 = value; } }
 
         public AdvancedWizardControl.WizardPages.AdvancedWizardPage AdvancedWizardPage_Einrichter2
-        { get { return this.advancedWizardPage_Einrichter3; } set { this.advancedWizardPage_Einrichter3 = value; } }
+        { get { return this.advancedWizardPage_Einrichter2; } set { this.advancedWizardPage_Einrichter2 = value; } }
 
         public AdvancedWizardControl.WizardPages.AdvancedWizardPage AdvancedWizardPage_Einrichter3
-        { get { return this.advancedWizardPage_Einrichter4; } set { this.advancedWizardPage_Einrichter4 = value; } }
+        { get { return this.advancedWizardPage_Einrichter3; } set { this.advancedWizardPage_Einrichter3 = value; } }
 
 
         #endregion
