@@ -245,7 +245,8 @@ namespace Mono.Tests
             }
             finally
             {
-                Directory.Delete(Path.Combine(app, "SERVER/PXE/boot"), true);
+                foreach (string arch in new[] { "x86", "x64" })
+                    File.Delete(Path.Combine(app, "SERVER/PXE/boot", arch, "winpe10_" + arch + ".wim"));
             }
         }
     }

@@ -44,13 +44,9 @@ namespace Mono.Tests
 
                 File.WriteAllText(Path.Combine(App, "TORVETO.ini"), "[DATEIEN]\r\nHDGmasterDirectory=" + Dir + "\r\n[SERVER]\r\nServerTftpRootordner=/tmp\r\n");
 
-                // WinPE images of an older version in the program folder; the server holds the new ones
+                // the program folder as the build ships it holds no WinPE image; the server holds them
                 foreach (string arch in new[] { "x86", "x64" })
-                {
-                    Directory.CreateDirectory(Path.Combine(App, "SERVER/PXE/boot", arch));
-                    File.WriteAllBytes(Path.Combine(App, "SERVER/PXE/boot", arch, "winpe10_" + arch + ".wim"), WinPE(arch, "0.9"));
                     Dateien["winpe10_" + arch + ".wim"] = WinPE(arch, "1.0");
-                }
                 Server.Prefixes.Add("http://127.0.0.1:" + FreierPort() + "/");
                 Server.Start();
                 new Thread(Ausliefern) { IsBackground = true }.Start();
@@ -131,9 +127,11 @@ namespace Mono.Tests
                     else
                         File.WriteAllBytes(Path.Combine(App, datei.Key), datei.Value);
                 }
-                Directory.Delete(Path.Combine(App, @"SERVER\PXE\boot"), true);
-                foreach (string ini in new[] { "winpe10_x86.ini", "winpe10_x64.ini" })
-                    File.Delete(Path.Combine(App, ini));
+                foreach (string arch in new[] { "x86", "x64" })
+                {
+                    File.Delete(Path.Combine(App, @"SERVER\PXE\boot", arch, "winpe10_" + arch + ".wim"));
+                    File.Delete(Path.Combine(App, "winpe10_" + arch + ".ini"));
+                }
                 Directory.Delete(Dir, true);
             }
         }
