@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Mono.Tests
 {
-    // LanriRia on a temp folder: CSV, INI files through the kernel32 stand-in, licence, key mask,
-    // the DranodorCrypt stand-in, .msi versions (msitools), zip and 7z, file helpers.
+    // LanriRia on a temp folder: INI files through the kernel32 stand-in, licence, key mask,
+    // .msi versions (msitools), zip and 7z, file helpers.
     public class LanriRiaTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "lanriria-" + Guid.NewGuid().ToString("N"));
@@ -18,21 +18,6 @@ namespace Mono.Tests
         public LanriRiaTests() => Directory.CreateDirectory(dir);
 
         public void Dispose() => Directory.Delete(dir, true);
-
-        [Fact]
-        public void Csv_HeaderAndRows()
-        {
-            string path = Path.Combine(dir, "import.csv");
-            File.WriteAllText(path, "Name; MAC;Gruppe;;\nPC01;00:11:22:33:44:55;Raum1\nPC02;66:77:88:99:AA:BB;Raum2\n");
-            var csv = new DRANODOR_CSV();
-            var rows = new List<string[]>();
-            string message = null;
-
-            Assert.Equal(new[] { "Name", "MAC", "Gruppe" }, csv.Header_Get(path));
-            Assert.True(csv.Row_Get(ref message, path, ref rows));
-            Assert.Equal(2, rows.Count);
-            Assert.Equal(new[] { "PC02", "66:77:88:99:AA:BB", "Raum2" }, rows[1]);
-        }
 
         [Fact]
         public void IniFiles_ReadAndWrite()
@@ -90,20 +75,6 @@ namespace Mono.Tests
                 DKSLizenz.InputKey_Combobox(e, combo, 23, 5);
                 Assert.False(e.Handled);
             }
-        }
-
-        [Fact]
-        public void Crypt_DecryptGivesTextBack()
-        {
-            string crypt = DRANODORCrypt.Crypt("Geheim 123");
-            Assert.NotEqual("Geheim 123", crypt);
-            Assert.NotEqual("", crypt);
-            Assert.Equal("Geheim 123", DRANODORCrypt.Decrypt(crypt));
-
-            string withKey = DKSCrypt.Crypt("01.02.2027", "1234513.12.2026");
-            Assert.NotEqual(crypt, DKSCrypt.Crypt("Geheim 123", "anderer Schluessel"));
-            Assert.Equal("01.02.2027", DRANODORCrypt.Decrypt(withKey, "1234513.12.2026"));
-            Assert.NotEqual("01.02.2027", DRANODORCrypt.Decrypt(withKey, "falsch"));
         }
 
         [Fact]

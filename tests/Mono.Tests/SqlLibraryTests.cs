@@ -18,6 +18,16 @@ namespace Mono.Tests {
             command.ExecuteNonQuery();
         }
 
+        private static void Insert(SQLiteCommand command, string table, params object[] values) {
+            var names = new string[values.Length];
+            for (int i = 0; i < values.Length; i++) {
+                names[i] = "@p" + i;
+                command.Parameters.AddWithValue(names[i], values[i]);
+            }
+            Exec(command, "INSERT INTO " + table + " VALUES (" + string.Join(", ", names) + ")");
+            command.Parameters.Clear();
+        }
+
         private static int Version(SQLiteCommand command, string name) {
             var ds = new Typ.TabelleVersion { Name = name };
             Assert.True(Tabelle_Version.Select_Name(command, ref ds));
@@ -79,15 +89,12 @@ namespace Mono.Tests {
             Exec(command, "CREATE TABLE GLOBAL_VERSION (Name TEXT, Version INTEGER, LastChange TEXT, Info TEXT)");
             foreach (var row in new[] { "GLOBAL_VERSION|1", "DB_TYP|1", "GLOBAL_GROUPS|1", "OSD_GLOBAL|1", "OSD_EINSTELLUNGEN|4", "OSD_SYSTEM|1", "DKI_PAKET|1", "GLOBAL_COMPUTER2|1" }) {
                 var v = row.Split('|');
-                command.Parameters.AddWithValue("@name", v[0]);
-                command.Parameters.AddWithValue("@version", Convert.ToInt32(v[1]));
-                Exec(command, "INSERT INTO GLOBAL_VERSION VALUES (@name, @version, '', 'First')");
-                command.Parameters.Clear();
+                Insert(command, "GLOBAL_VERSION", v[0], Convert.ToInt32(v[1]), "", "First");
             }
             Exec(command, "CREATE TABLE GLOBAL_GROUPS (IDX INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT)");
             Exec(command, "CREATE TABLE OSD_GLOBAL (IDX INTEGER PRIMARY KEY, Freigabe_Name TEXT, Freigabe_Benutzer TEXT, Freigabe_Kennwort TEXT, IDX_LAST_SYSTEM INTEGER)");
             Exec(command, "CREATE TABLE OSD_SYSTEM (IDX INTEGER PRIMARY KEY AUTOINCREMENT, Windows_Version TEXT, Windows_Edition TEXT, Windows_Architektur TEXT)");
-            Exec(command, "INSERT INTO OSD_SYSTEM (Windows_Version, Windows_Edition, Windows_Architektur) VALUES ('10', 'Pro', 'x64')");
+            Insert(command, "OSD_SYSTEM", DBNull.Value, "10", "Pro", "x64");
             Exec(command, "CREATE TABLE DKI_PAKET (IDX INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Dateiname TEXT)");
             Exec(command, "CREATE TABLE GLOBAL_COMPUTER2 (IDX INTEGER PRIMARY KEY, INI_Datei TEXT)");
             Exec(command, "CREATE TABLE GLOBAL_WINREG (IDX INTEGER PRIMARY KEY AUTOINCREMENT, Key TEXT, Besitzer TEXT, Organisation TEXT)");
@@ -97,8 +104,8 @@ namespace Mono.Tests {
                 EigeneDateien_Umlenken INT, IDX_Benutzer_Admin INTEGER, AdminKonto_Aktivieren INT, IDX_Benutzer_DKI INTEGER, PCW_Setupverzeichnis TEXT,
                 IDX_Gruppe INTEGER, IDX_PCW_Kennwort INTEGER, PartitionC_Name TEXT, PartitionC_Groesse INTEGER, PartitionD_Name TEXT,
                 IDX_Benutzer_Standard INTEGER, PCW_Schutz INT, DKD_Install INT, PartitionD_Groesse INTEGER, Aufteilung_Festplatte INTEGER, IDX_Master INTEGER)");
-            Exec(command, @"INSERT INTO DKI_TORVETO_EINSTELLUNGEN VALUES (1, 'Win10', 'W10', 1, 'KEY-1', 'Besitzer', 'Firma', 1, 'PC', 1, 0, 1, 0, 1, 0,
-                2, 1, 3, '\\srv\guard', 4, 5, 'System', 60, 'Daten', 6, 1, 0, 100, 1, 7)");
+            Insert(command, "DKI_TORVETO_EINSTELLUNGEN", 1, "Win10", "W10", 1, "KEY-1", "Besitzer", "Firma", 1, "PC", 1, 0, 1, 0, 1, 0,
+                2, 1, 3, @"\\srv\guard", 4, 5, "System", 60, "Daten", 6, 1, 0, 100, 1, 7);
             SQL_Main.Close(connection);
 
             Assert.True(Update.Main(path, ""));
