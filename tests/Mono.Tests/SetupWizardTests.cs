@@ -46,7 +46,7 @@ namespace Mono.Tests
 
                 // the program folder as the build ships it holds no WinPE image; the server holds them
                 foreach (string arch in new[] { "x86", "x64" })
-                    Dateien["winpe10_" + arch + ".wim"] = WinPE(arch, "1.0");
+                    Dateien["winpe10_" + arch + ".wim"] = WinPE(arch);
                 Server.Prefixes.Add("http://127.0.0.1:" + FreierPort() + "/");
                 Server.Start();
                 new Thread(Ausliefern) { IsBackground = true }.Start();
@@ -97,16 +97,16 @@ namespace Mono.Tests
             /// A WinPE image as the wizard reads it: an archive (zip, stored) holding winpe10_ARCH.ini
             /// ([SET] offset and length of the settings block, hexadecimal; [VERSION]) and the block.
             /// </summary>
-            private byte[] WinPE(string arch, string version)
+            private byte[] WinPE(string arch)
             {
-                string ordner = Path.Combine(Dir, "winpe_" + arch + version);
+                string ordner = Path.Combine(Dir, "winpe_" + arch);
                 string bild = ordner + ".wim";
                 Directory.CreateDirectory(Path.Combine(ordner, "Windows"));
                 File.WriteAllText(Path.Combine(ordner, "Windows", "startnet.cmd"), "rem TORVETO_SET0\r\n" + new string(' ', 138) + "\r\nrem TORVETO_SET1\r\nwpeinit\r\n");
                 string offset = "00000000";
                 for (int i = 0; i < 2; i++)
                 {
-                    File.WriteAllText(Path.Combine(ordner, "winpe10_" + arch + ".ini"), "[SET]\r\nOffset=" + offset + "\r\nLaenge=B0\r\nStrStart=rem TORVETO_SET0\r\nStrEnd=rem TORVETO_SET1\r\n[VERSION]\r\nImage=" + version + "\r\nWinPE=10\r\n");
+                    File.WriteAllText(Path.Combine(ordner, "winpe10_" + arch + ".ini"), "[SET]\r\nOffset=" + offset + "\r\nLaenge=B0\r\nStrStart=rem TORVETO_SET0\r\nStrEnd=rem TORVETO_SET1\r\n[VERSION]\r\nImage=1.0\r\nWinPE=10\r\n");
                     File.Delete(bild);
                     var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("7z", "a -tzip -mx0 " + bild + " Windows winpe10_" + arch + ".ini") { WorkingDirectory = ordner, UseShellExecute = false, RedirectStandardOutput = true });
                     p.StandardOutput.ReadToEnd();
@@ -310,7 +310,7 @@ namespace Mono.Tests
                 Weiter();
                 Assert.Equal("DateiLokal", Lesen(() => wizard.AdvancedWizard_Einrichter.CurrentPage.Name));
 
-                // download: the new WinPE images from the server named in the version list
+                // download: the WinPE images from the server named in the version list
                 Assert.Equal("Download", Lesen(() => wizard.Button_Einrichter_Weiter.Text));
                 Weiter(true);
                 foreach (var datei in programm.Dateien)
