@@ -42,8 +42,8 @@ namespace MiriLia
 		{
             List<Class_DatabaseThreadData> threadData = new List<Class_DatabaseThreadData>();
 
-            // The shutdown flag is checked only after a batch has run. The close job queued just
-            // before the flag is set is therefore still taken and run on the next pass.
+            // The loop ends only after a pass that found no job once the flag is set, so a close
+            // job queued while a batch is still running is taken and run on the next pass.
             do
 			{
 				Thread.Sleep(500);
@@ -71,7 +71,7 @@ namespace MiriLia
                     Trace.WriteLine(datenObject._ident);
                     Thread_Main(datenObject);
                 }
-            } while (!Database._isShutingDown);
+            } while (!Database._isShutingDown || threadData.Count > 0);
 		}
 
         private void Thread_Main(Class_DatabaseThreadData inData)
@@ -498,7 +498,11 @@ namespace MiriLia
                 return;
             }
             
-            Database_Open();
+            bool openHere = this._connection == null || this._connection.State != System.Data.ConnectionState.Open;
+            if (openHere)
+            {
+                Database_Open();
+            }
 
             TabelleGruppe grpHdg = new TabelleGruppe();
 
@@ -565,7 +569,10 @@ namespace MiriLia
                 Proxy.Client_Create_Main(clientDatabase.Name, clientDatabase.MAC_Adresse, liz, grpHdg.NameShow);
             }
 
-            Database_Close();
+            if (openHere)
+            {
+                Database_Close();
+            }
         }
 
         /// <summary>

@@ -91,6 +91,15 @@ namespace Mono.Tests
                     r => r.Item2.Count == 0 && r.Item1.All(g => g.NameShow != "Labor"));
                 Assert.Empty(rows.Item2);
                 Assert.Equal(new[] { "Haus" }, rows.Item1.Select(g => g.NameShow));
+
+                // A close queued while another job still runs is taken after it: its sync brings
+                // the master's new room into the database.
+                Proxy.Room_Create_Main("Keller", null);
+                database.Thread_Client();
+                Thread.Sleep(600);
+                database.Thread_Close();
+                rows = Until(dbPath, cmd => Tuple.Create(Groups(cmd), Computers(cmd)), r => r.Item1.Any(g => g.NameShow == "Keller"));
+                Assert.Contains(rows.Item1, g => g.NameShow == "Keller");
             }
             finally
             {
