@@ -304,6 +304,7 @@ namespace JaltaRen
                 // write bootorder
                 uint n = SetFirmwareEnvironmentVariable("BootOrder", Const.GUID, buffer, (uint)size);
                 int errorCode = Marshal.GetLastWin32Error();
+                if (n == 0) return false;
 
                 return true;
             }

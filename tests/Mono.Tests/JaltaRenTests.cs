@@ -69,6 +69,18 @@ namespace Mono.Tests
         }
 
         [Fact]
+        public void RefusedWriteOfTheBootOrderGives13()
+        {
+            WriteBootEntries();
+            File.WriteAllBytes(VarFile("BootOrder"), Order(0, 1, 2));
+            // The stand-in firmware writes through "<file>.new"; a folder there makes it refuse.
+            Directory.CreateDirectory(VarFile("BootOrder") + ".new");
+
+            Assert.Equal(13, Run());
+            Assert.Equal(Order(0, 1, 2), File.ReadAllBytes(VarFile("BootOrder")));
+        }
+
+        [Fact]
         public void MissingBootOrderGives11()
         {
             WriteBootEntries();
