@@ -151,10 +151,10 @@ namespace DrasaRo {
     /// <returns></returns>
     private static void ReadFile_Get_ReturnCode(string line, ref string returnCode)
     {
-      // Lines without '=' are ignored. Example: "Benutzer anlegen = 0  " gives " 0" (leading space
-      // kept), which does not equal "0".
+      // Lines without '=' are ignored. Example: "Benutzer anlegen = 0  " gives "0" (surrounding
+      // spaces removed).
       if (!line.Contains("=")) return;
-      returnCode = line.Substring(line.IndexOf("=") + 1).TrimEnd();
+      returnCode = line.Substring(line.IndexOf("=") + 1).Trim();
     }
 
     /// <summary>

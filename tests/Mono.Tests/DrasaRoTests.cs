@@ -199,6 +199,8 @@ namespace Mono.Tests
             zeilen.Add("UEFI-Bootreihenfolge setzen=0");
             File.WriteAllLines(log, zeilen);
             Assert.Equal(LogAuswerten.CODE_FERTIG_OK, LogAuswerten.Main(share, "PC01", true, false, false, false));
+            File.WriteAllLines(log, zeilen.ConvertAll(z => z.Replace("=", " = ")));
+            Assert.Equal(LogAuswerten.CODE_FERTIG_OK, LogAuswerten.Main(share, "PC01", true, false, false, false));
 
             zeilen.Add("Benutzer anlegen=2");
             File.WriteAllLines(log, zeilen);
