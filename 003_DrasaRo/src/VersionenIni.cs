@@ -198,8 +198,9 @@ namespace DrasaRo
                    _listDateien.Add(datei);
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
+                throw;
             }
         }
 
