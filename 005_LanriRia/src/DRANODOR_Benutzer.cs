@@ -150,9 +150,10 @@ namespace LanriRia
                 using (var searcher = new DirectorySearcher(new DirectoryEntry(string.Empty)))
                 {
                     searcher.Filter = string.Format("(&({0}={1})(cn={2}))", DRANODOR_Benutzer.Attributs.objectClass, DRANODOR_Benutzer.OBJKLASS.GROUP, LdapFilter_Escape(group));
-                    foreach (SearchResult userFound in searcher.FindAll())
+                    using (SearchResultCollection groupsFound = searcher.FindAll())
+                    foreach (SearchResult userFound in groupsFound)
                     {
-                        foreach (string userDN in userFound.Properties[DRANODOR_Benutzer.Attributs.member])
+                        foreach (string userDN in Group_MemberDNs(userFound))
                         {
                             using (var adsEntry = new DirectoryEntry(string.Format("LDAP://{0}", userDN)))
                             {
@@ -173,6 +174,38 @@ namespace LanriRia
                 errorMessage = ex.Message.ToString();
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Alle Mitglieder-DNs einer Gruppe bereichsweise lesen
+        /// </summary>
+        private static List<string> Group_MemberDNs(SearchResult groupFound)
+        {
+            List<string> dns = new List<string>();
+            using (DirectoryEntry groupEntry = groupFound.GetDirectoryEntry())
+            {
+                int low = 0;
+                while (true)
+                {
+                    string attr = string.Format("{0};range={1}-*", DRANODOR_Benutzer.Attributs.member, low);
+                    using (var rangeSearcher = new DirectorySearcher(groupEntry, "(objectClass=*)", new string[] { attr }, SearchScope.Base))
+                    {
+                        SearchResult result = rangeSearcher.FindOne();
+                        if (result == null) break;
+                        string rangeName = null;
+                        foreach (string name in result.Properties.PropertyNames)
+                        {
+                            if (name.StartsWith(DRANODOR_Benutzer.Attributs.member + ";range=", StringComparison.OrdinalIgnoreCase)) { rangeName = name; break; }
+                        }
+                        if (rangeName == null) break;
+                        foreach (string dn in result.Properties[rangeName]) dns.Add(dn);
+                        string high = rangeName.Substring(rangeName.LastIndexOf('-') + 1);
+                        if (high == "*") break;
+                        low = int.Parse(high) + 1;
+                    }
+                }
+            }
+            return dns;
         }
 
         /// <summary>
