@@ -30,15 +30,17 @@ namespace LanriRia
             try
             {
                 pro.Start();
+                var outputTask = pro.StandardOutput.ReadToEndAsync();
+                var errorTask = pro.StandardError.ReadToEndAsync();
                 pro.WaitForExit(wait);
 
                 int ret = pro.ExitCode;
-                // Only one stream is read: standard output on exit code 0, standard error
+                // Only one stream is given back: standard output on exit code 0, standard error
                 // otherwise.
                 if (ret == 0)
-                    message = pro.StandardOutput.ReadToEnd();
+                    message = outputTask.Result;
                 else
-                    message = pro.StandardError.ReadToEnd();
+                    message = errorTask.Result;
 
             }
             catch (Exception ex)
@@ -67,10 +69,11 @@ namespace LanriRia
             pro.StartInfo.RedirectStandardError = true;
 
             pro.Start();
+            var errorTask = pro.StandardError.ReadToEndAsync();
             pro.WaitForExit(wait);
 
             messageOutput = pro.StandardOutput.ReadToEnd();
-            messageError = pro.StandardError.ReadToEnd();
+            messageError = errorTask.Result;
             // the output is read to its end; the exit code is there once the process has ended
             pro.WaitForExit();
 

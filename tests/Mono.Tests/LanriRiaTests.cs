@@ -116,6 +116,22 @@ namespace Mono.Tests
             }
         }
 
+        // Both ways of starting a program read standard error while the program runs, so one that
+        // fills that pipe ends.
+        [Fact]
+        public void Programm_ChildFillingStandardErrorEnds()
+        {
+            const string arg = "-c \"seq 40000 >&2; exit 3\"";
+            string message = null, output, error = null;
+            var run = System.Threading.Tasks.Task.Run(() => DRANODOR_Programm.Start("sh", arg, ref message, -1)
+                + DRANODOR_Programm.Start("sh", arg, out output, out error, -1));
+
+            Assert.True(run.Wait(30000));
+            Assert.Equal(6, run.Result);
+            Assert.EndsWith("\n39999\n40000\n", message);
+            Assert.EndsWith("\n39999\n40000\n", error);
+        }
+
         [Fact]
         public void File_FolderCreateExistsDelete()
         {
