@@ -11,6 +11,9 @@ namespace LanriRia
         private static extern bool LogonUser(String lpszUsername, String lpszDomain, String lpszPassword,
             int dwLogonType, int dwLogonProvider, out IntPtr phToken);
 
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CloseHandle(IntPtr hObject);
+
         #endregion import-Library
         #region Konstanten
         private const int ERROR_LOGON_TYPE_NOT_GRANTED = 1385;
@@ -33,6 +36,7 @@ namespace LanriRia
             if (LogonUser(user, domain, password, 2, 0, out tokenHandle) == true)
             {
                 //Log-on user works fine
+                CloseHandle(tokenHandle);
                 return true;
             }
             else
