@@ -26,6 +26,8 @@ namespace TallaVia
         private const string API_URL_PREFIX = "/api/deploy";
         private readonly HttpClient _httpClient;
         private readonly JsonSerializerSettings _serializerSetting;
+        private TimeSpan _timeout = System.Threading.Timeout.InfiniteTimeSpan;
+        private bool _requestSent;
 
         /// <summary>
         /// Defaults to the current UI culture for Accept-Language and a one-minute timeout.
@@ -61,8 +63,9 @@ namespace TallaVia
             _httpClient = new HttpClient
             {
                 BaseAddress = host,
-                Timeout = timeout
+                Timeout = System.Threading.Timeout.InfiniteTimeSpan
             };
+            _timeout = timeout;
 
             _httpClient.DefaultRequestHeaders.AcceptLanguage.TryParseAdd(localizationCulture.Name);
         }
@@ -88,22 +91,29 @@ namespace TallaVia
         }
 
         /// <summary>
-        /// Write-only; changes the timeout of the shared HttpClient for all later requests.
+        /// Write-only; changes the timeout applied to all later requests.
         /// </summary>
-        public TimeSpan Timeout { set => _httpClient.Timeout = value; }
+        public TimeSpan Timeout
+        {
+            set
+            {
+                if (!_requestSent) _httpClient.Timeout = System.Threading.Timeout.InfiniteTimeSpan;
+                _timeout = value;
+            }
+        }
 
         /// <summary>
         /// Only an exact 200 counts as reachable; redirects or other 2xx codes return false.
         /// </summary>
         public async Task<bool> VerifyConnection()
-            => (await _httpClient.GetAsync("/home/index")).StatusCode == HttpStatusCode.OK;
+            => (await _httpClient.GetAsync("/home/index", TimeoutToken())).StatusCode == HttpStatusCode.OK;
 
         /// <summary>
         /// Sends a GET and unwraps the result, throwing ApiException on a non-200 status or when
         /// Success is false.
         /// </summary>
         public async Task<TResponse> Request<TResponse>(string actionPath) where TResponse : ApiResult
-            => await HandleResponse<TResponse>(await _httpClient.GetAsync(MakeRequestUri(actionPath)))
+            => await HandleResponse<TResponse>(await _httpClient.GetAsync(MakeRequestUri(actionPath), TimeoutToken()))
             .ConfigureAwait(false);
 
         /// <summary>
@@ -115,12 +125,12 @@ namespace TallaVia
             var json = new StringContent(JsonConvert.SerializeObject(post, _serializerSetting));
             json.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
-            return await HandleResponse<TResponse>(await _httpClient.PostAsync(MakeRequestUri(actionPath), json))
+            return await HandleResponse<TResponse>(await _httpClient.PostAsync(MakeRequestUri(actionPath), json, TimeoutToken()))
                 .ConfigureAwait(false);
         }
 
         public async Task<TResponse> Request<TResponse>(string actionPath, HttpContent post) where TResponse : ApiResult
-            => await HandleResponse<TResponse>(await _httpClient.PostAsync(MakeRequestUri(actionPath), post))
+            => await HandleResponse<TResponse>(await _httpClient.PostAsync(MakeRequestUri(actionPath), post, TimeoutToken()))
             .ConfigureAwait(false);
 
         /// <summary>
@@ -226,7 +236,8 @@ namespace TallaVia
 
             // ResponseHeadersRead lets the body be streamed rather than buffered in memory.
             using (var response = await _httpClient.GetAsync(MakeRequestUri($"{nameof(RetrievePackage)}?jobId={jobId}"),
-                    HttpCompletionOption.ResponseHeadersRead, cancellationToken).ConfigureAwait(false))
+                    HttpCompletionOption.ResponseHeadersRead,
+                    CancellationTokenSource.CreateLinkedTokenSource(cancellationToken, TimeoutToken()).Token).ConfigureAwait(false))
             {
                 if (!response.IsSuccessStatusCode)
                     throw new ApiException((int)response.StatusCode);
@@ -378,6 +389,14 @@ namespace TallaVia
                 throw new ApiException(result.Message, result.ExceptionType, (int)response.StatusCode);
 
             return result;
+        }
+
+        private CancellationToken TimeoutToken()
+        {
+            _requestSent = true;
+            return _timeout == System.Threading.Timeout.InfiniteTimeSpan
+                ? CancellationToken.None
+                : new CancellationTokenSource(_timeout).Token;
         }
 
         private string MakeRequestUri(string actionPath)
