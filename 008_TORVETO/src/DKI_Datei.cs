@@ -22,8 +22,7 @@ namespace TORVETO
 
             if (Datei_Öffen_Check(path, string.Empty, ref info))
             {
-                Syncron();
-                return true;
+                return Syncron();
             }
             else
             {
