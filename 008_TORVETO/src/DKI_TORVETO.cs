@@ -130,6 +130,7 @@ namespace TORVETO
                     // undetermined, still left at Mode 1. Any other code keeps the values loaded
                     // from the database.
                     dsTorvetoAuftrag.Mode = 2;
+                    dsTorvetoAuftrag.Error = 0;
                 }
                 else if (install == LogAuswerten.CODE_FERTIG_ERROR)
                 {

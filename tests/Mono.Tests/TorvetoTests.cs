@@ -288,6 +288,10 @@ namespace Mono.Tests
                 Uc.Button_Einrichten.PerformClick();
                 Tick("PC01");
                 Uc.Button_Speichern.PerformClick();
+                // Without its log the job's state is undetermined (error 2) until the log tells.
+                File.Delete(ShareFile("logs/PC01.txt"));
+                Uc.Button_Aktualisieren.PerformClick();
+                Assert.Equal(2, Auftrag("PC01").Error);
 
                 File.WriteAllLines(ShareFile("logs/PC01.txt"), new[] { "PC-Name auslesen=0", "PC-Name aendern=0", "Benutzer anlegen=0",
                     "Netzwerk zuordnen=0", "Desktop-Icons setzen=0", "Windows aktivieren=Der Product Key wurde erfolgreich installiert." });
