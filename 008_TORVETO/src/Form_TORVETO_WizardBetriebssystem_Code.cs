@@ -965,11 +965,11 @@ namespace TORVETO
             }
             else if (_form.Button_Weiter.Text == Resource_WizardBetriebssystem.String02_ButtonWeiter_Speichern)
             {
-                // After saving, the settings are checked again as a whole. Only if every page
-                // passes does the caption switch to Beenden, and the next click closes the form
-                // with OK.
+                // After saving, the settings are checked again as a whole. Only if the save
+                // succeeded and every page passes does the caption switch to Beenden, and the
+                // next click closes the form with OK.
                 Speichern_Main();
-                _beenden = Check_Gesamt();
+                _beenden = _beenden && Check_Gesamt();
             }
             else if (_form.Button_Weiter.Text == Resource_WizardMain.String02_ButtonWeiter_Beenden)  //solange beenden möglich ist wird Programm beendet
             {
@@ -1393,10 +1393,10 @@ namespace TORVETO
                 Übernehmen_Page03();
             else
                 Übernehmen_Page04();
-            Save_Main(ref _einstellungen);
+            bool ok = Save_Main(ref _einstellungen);
             ti.torveto_DB_Einstellungen.Init_Main();
 
-            _beenden = true;
+            _beenden = ok;
         }
         void Übernehmen_Page00_Main()
         {
