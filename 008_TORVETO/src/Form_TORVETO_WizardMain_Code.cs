@@ -798,7 +798,10 @@ namespace TORVETO
 
       String message = null;
       if (!this.Speichern_DB(ds, ref message))
+      {
+        MessageBox.Show(message);
         return;
+      }
 
       // A changed share affects the image folders, the checks and every page's display, so all of
       // them are refreshed after the save.
