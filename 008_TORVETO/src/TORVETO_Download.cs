@@ -156,28 +156,24 @@ namespace TORVETO
         //                 -- detection of these through AsyncCompletedEventArgs e
         private void wc_DownloadProgressCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            // Returning here when no callback is set also stops the chain. The next file is never
-            // started and the finished delegate is never called.
-            if (_progresscallback is null)
-                return;
-
+            // Without a callback, no progress is reported, but the chain still continues.
             if (e.Cancelled)
             {
                 // The percentage value carries the outcome: -1 means cancelled, -2 means error
                 // (with the error message), and 100 means this file is done. The size values are
                 // -1 in all three cases.
-                _progresscallback(-1L, -1L, -1, string.Empty);
+                _progresscallback?.Invoke(-1L, -1L, -1, string.Empty);
                 // A cancelled transfer leaves a partial file, so it is deleted. After an error the
                 // file stays, and the remaining files are not downloaded.
                 DKS_File.fileDelete(_downloadAktuell.Ziel);
             }
             else if (e.Error != null)
             {
-                _progresscallback(-1L, -1L, -2, e.Error.Message);
+                _progresscallback?.Invoke(-1L, -1L, -2, e.Error.Message);
             }
             else
             {
-                _progresscallback(-1L, -1L, 100, string.Empty);
+                _progresscallback?.Invoke(-1L, -1L, 100, string.Empty);
                 if (_idxListDownload < _listDownload.Count)
                 {
                     Download_File(_idxListDownload);
