@@ -296,7 +296,7 @@ namespace TORVETO
             }
 
             // 1.3 Root-Ordner aus Setup-Form übernehmen
-            TFTP_RootOrdner();
+            if (!TFTP_RootOrdner()) return false;
 
             // 1.4 Dienst TFTP-Server starten, falls er nicht gestartet ist
             if (!LanriRia.DKS_Dienste.Check_Started(srvName))
@@ -399,8 +399,7 @@ namespace TORVETO
             if (!string.IsNullOrEmpty(path) && iniPath == path)
                 return true;
 
-            TFTP_RootOrdner_SetIni();
-            return true;
+            return TFTP_RootOrdner_SetIni();
         }
 
         private bool TFTP_FirewallAdd(string path)
