@@ -44,10 +44,10 @@ namespace TORVETO
             ti.varEinstellung.MakeHelp = Get_Bool("EINSTELLUNG", "makehelp", false);
 
             ti.varEinstellung.PxeMem = torvetoIniFile.IniReadValue("PXE", "MEM", "2048");
-            ti.varEinstellung.UEFI = Convert.ToBoolean(torvetoIniFile.IniReadValue("PXE", "UEFI", "False"));
+            ti.varEinstellung.UEFI = Get_Bool("PXE", "UEFI", false);
             ti.varEinstellung.UEFI_SortStr = torvetoIniFile.IniReadValue("PXE", "UEFI_SortStr", string.Empty);
 
-            ti.varEinstellung.BeaufsichtigteInstallation = Convert.ToBoolean(torvetoIniFile.IniReadValue("PXE", "BeaufsichtigteInstallation", "False"));
+            ti.varEinstellung.BeaufsichtigteInstallation = Get_Bool("PXE", "BeaufsichtigteInstallation", false);
 
             ti.varEinstellung.LastWindowsSetupQuelle = torvetoIniFile.IniReadValue("DATEIEN", "LastDirectoryQuelle", string.Empty);
             ti.varEinstellung.LastGuardSetupQuelle = torvetoIniFile.IniReadValue("DATEIEN", "LastDirectoryGuard", string.Empty);
