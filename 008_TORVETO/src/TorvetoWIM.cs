@@ -169,6 +169,11 @@ namespace TORVETO
 
             int s = 0;
             foreach (string line in lines) s += line.Length;
+            if (s > BUFFER_LNG)
+            {
+                message = "Freigabe, Benutzer und Kennwort sind zusammen zu lang (max. " + BUFFER_LNG + " Zeichen).";
+                return false;
+            }
             string lineSpace = new string(' ', BUFFER_LNG - s);
 
             lines[6] = lineSpace + Environment.NewLine;
