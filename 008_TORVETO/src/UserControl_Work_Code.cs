@@ -391,12 +391,12 @@ namespace TORVETO
         
         private void TreeView_Clear_Computer(TreeNode nodeParents)
         {
-            foreach (TreeNode item in nodeParents.Nodes)
+            foreach (TreeNode item in nodeParents.Nodes.Cast<TreeNode>().ToList())
             {
                 if (ti.dkiMakeNode.getTag(item).knotenTyp == "Computer")
                 { 
                     item.Remove(); 
-                    TreeView_Clear_Computer(nodeParents); 
+                    continue; 
                 }      
                 if (item == null) { return; }
                 TreeView_Clear_Computer(item);
