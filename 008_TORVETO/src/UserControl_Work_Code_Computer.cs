@@ -300,10 +300,10 @@ namespace TORVETO
             else  //Gruppe
             {
                 // A new list is needed here because Computer_GetList only adds to _listComputer. A
-                // group with no computers gives an empty list, and Computer_SetDefault_More then
-                // throws.
+                // group with no computers gives an empty list, and then nothing is edited.
                 _listComputer = new System.Collections.Generic.List<DKI_Library.TypDKI.ListComputer>();
                 Computer_GetList(_uc.LastSelectNode);
+                if (_listComputer.Count == 0) return;
                 DKI_Library.TypDKI.ListComputer dsComputerDefault = new DKI_Library.TypDKI.ListComputer();
                 Computer_SetDefault_More(_listComputer, ref dsComputerDefault);
                 ti.dkiDbComputer.Bearbeiten_TORVETO(_listComputer, dsComputerDefault, true);
