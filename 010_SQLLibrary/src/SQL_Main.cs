@@ -25,7 +25,7 @@ namespace SQL_Library
                 // The marker sits next to the entry executable, not in the current working
                 // directory.
                 string dir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
-                string filePath = System.IO.Path.Combine(dir, "QUATEREX-FTP.logon");
+                string filePath = System.IO.Path.Combine(dir, "QUATEREX-FTP.change");
                 // Close releases the handle at once, so the file exists afterwards without a
                 // stream left open.
                 System.IO.File.Create(filePath).Close();
