@@ -364,12 +364,11 @@ namespace SQL_Library {
                 // The three registration fields of the old row become a reference to a shared
                 // WinReg row. Identical key values reuse one row.
                 ds.IDX_WinReg = TORVETO_Einstellungen_V5_Set_WinReg(command, dsOld);
-                Tabelle_TORVETO_Einstellungen.Insert(command, ds);
+                if (!Tabelle_TORVETO_Einstellungen.Insert(command, ds)) { return false; }
             }
 
 
-            // The old table is dropped only after all inserts ran. The return values of the
-            // inserts are not checked.
+            // The old table is dropped only after all inserts succeeded.
             Tabelle_Version.Delete_Table(command, RESOURCE.Resource_Tabellen.Tabelle14_DKI_TORVETO_EINSTELLUNGEN);
             return true;
         }
