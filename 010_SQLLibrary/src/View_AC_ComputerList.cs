@@ -67,9 +67,9 @@ namespace SQL_Library
             {
                 command.CommandText = 
                     string.Format(@"CREATE VIEW {0} AS  
-                                        SELECT DISTINCT {1}.{4}, {2}.{5}, {3}.{6} 
-                                        FROM {1}, {2}, {3} 
-                                        WHERE {1}.{7} = {2}.{7} AND {2}.{5} = {3}.{5}",
+                                        SELECT DISTINCT {5}.{8}, {6}.{9}, {7}.{10} 
+                                        FROM {5}, {6}, {7} 
+                                        WHERE {5}.{11} = {6}.{11} AND {6}.{9} = {7}.{9}",
                                         tabelle,
                                         Resource_Tabellen.Tabelle02_GLOBAL_COMPUTER,
                                         Resource_Tabellen.Tabelle01_GLOBAL_GROUPS,
