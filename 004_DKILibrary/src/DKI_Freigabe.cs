@@ -117,6 +117,7 @@ namespace DKI_Library
       proc.StartInfo.FileName = "net";
       proc.StartInfo.Arguments = string.Format("use {0}: /DELETE", lw);
       proc.Start();
+      var errorTask = proc.StandardError.ReadToEndAsync();
       proc.WaitForExit(5000);
       string cmdtext = proc.StandardOutput.ReadToEnd();
 
@@ -124,7 +125,7 @@ namespace DKI_Library
       {
         int back = proc.ExitCode;
         if (proc.ExitCode == 0) message = cmdtext;
-        else message = proc.StandardError.ReadToEnd();
+        else message = errorTask.Result;
         proc.Close();
         proc = null;
 
