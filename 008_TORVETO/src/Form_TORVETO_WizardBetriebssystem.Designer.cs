@@ -1409,7 +1409,7 @@ namespace TORVETO
             MaximizeBox = false;
             MinimizeBox = false;
             Text = "Betriebssystem";
-            FormClosed += Form_DS_Computer_FormClosed;
+            FormClosed += Form_TORVETO_WizardBetriebssystem_FormClosed;
             Controls.SetChildIndex(tableLayoutPanel_Main, 0);
             Controls.SetChildIndex(panel_Title, 0);
             panel_Title.ResumeLayout(false);

@@ -66,13 +66,9 @@ namespace  TORVETO
     {
       code.Change_Value();
     }
-    /// <summary>
-    /// The handler name does not match this form, but it still forwards the closed event to the
-    /// code object for cleanup.
-    /// </summary>
-    private void Form_DS_Computer_FormClosed(object sender, FormClosedEventArgs e)
+    private void Form_TORVETO_WizardBetriebssystem_FormClosed(object sender, FormClosedEventArgs e)
     {
-      code.Form_DS_Computer_FormClosed();
+      code.Form_TORVETO_WizardBetriebssystem_FormClosed();
     }
     private void Button_Zurück_Click(object sender, EventArgs e)
     {

@@ -1797,8 +1797,8 @@ namespace TORVETO
             _form.Close();
         }
         #endregion
-        #region Form_DS_Computer
-        public void Form_DS_Computer_FormClosed()
+        #region Form_TORVETO_WizardBetriebssystem
+        public void Form_TORVETO_WizardBetriebssystem_FormClosed()
         {
         }
         #endregion
