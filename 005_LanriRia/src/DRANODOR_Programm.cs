@@ -17,8 +17,6 @@ namespace LanriRia
 
         public static int Start(string fileName, string arg, ref string message, int wait = 0)
         {
-            SecureString passwordSecureString = new SecureString();
-
             Process pro = new Process();
             pro.StartInfo.FileName = fileName;
             pro.StartInfo.Arguments = arg;

@@ -911,7 +911,7 @@ namespace TORVETO
             {
               // The percentage is rounded to a byte and capped at 100 to stay inside the bar's
               // range. For example, 42.6 becomes 43, and anything above 100 shows as 100.
-              this._form.ProgressBarStatus_TORVETO_Download.Value = (Int32)Math.Min(Convert.ToByte(inProgressPercentage.Value), (Byte)100);
+              this._form.ProgressBarStatus_TORVETO_Download.Value = Math.Min(Convert.ToByte(inProgressPercentage.Value), (Byte)100);
             }
           }
         }

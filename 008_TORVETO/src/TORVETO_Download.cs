@@ -147,7 +147,7 @@ namespace TORVETO
 
             long? TotalFileSize = e.TotalBytesToReceive;
             long TotalBytesDownloaded = e.BytesReceived;
-            double? ProgressPercentage = (double)e.ProgressPercentage;
+            double? ProgressPercentage = e.ProgressPercentage;
             _progresscallback(TotalFileSize, TotalBytesDownloaded, ProgressPercentage, string.Empty);
         }
 

@@ -263,7 +263,6 @@ namespace TORVETO
         #region TFTP
         public bool TFTP_Main()
         {
-            int iRC = -1;
             bool isStarted = false;
 
             string srvName = Resource_Server.TFTP07_Tftpd64_svc;

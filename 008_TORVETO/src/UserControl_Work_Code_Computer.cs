@@ -275,7 +275,6 @@ namespace TORVETO
 
         public void Computer_Bearbeiten_Main()
         {
-            DKI_Library.TypDKI.ListComputer dsComputer = new DKI_Library.TypDKI.ListComputer();
             //verändere die Variablen
             if (_uc.LastControl == _uc.TreeView_Auswahl) Computer_Bearbeiten_ContexMenu();
             if (_uc.LastControl == _uc.DataGridView_Computer) Computer_Bearbeiten_Computerliste();
