@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using LanriRia;
 using Xunit;
@@ -119,15 +120,15 @@ namespace Mono.Tests
         // Both ways of starting a program read standard error while the program runs, so one that
         // fills that pipe ends.
         [Fact]
-        public void Programm_ChildFillingStandardErrorEnds()
+        public async Task Programm_ChildFillingStandardErrorEnds()
         {
             const string arg = "-c \"seq 40000 >&2; exit 3\"";
             string message = null, output, error = null;
-            var run = System.Threading.Tasks.Task.Run(() => DRANODOR_Programm.Start("sh", arg, ref message, -1)
+            var run = Task.Run(() => DRANODOR_Programm.Start("sh", arg, ref message, -1)
                 + DRANODOR_Programm.Start("sh", arg, out output, out error, -1));
 
-            Assert.True(run.Wait(30000));
-            Assert.Equal(6, run.Result);
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(30000)));
+            Assert.Equal(6, await run);
             Assert.EndsWith("\n39999\n40000\n", message);
             Assert.EndsWith("\n39999\n40000\n", error);
         }
