@@ -90,7 +90,7 @@ namespace SQL_Library {
 
             // Version 2 is the target for this table; anything else runs the rebuild, including a
             // missing row, which would leave Version at its default.
-            if (2 == ds.Version) {
+            if (Const.Tabelle_Version.GLOBAL_VERSION.AKTUELL.Version1 == ds.Version) {
                 return true;
             }
 
@@ -101,7 +101,7 @@ namespace SQL_Library {
             #region Table GLOBAL_VERSION
             // The version row is written only after the rebuild succeeded, so a failed rebuild is
             // retried on the next run.
-            Set_Version(command, ds.Name, 1, 2, Const.Tabelle_Version.GLOBAL_VERSION.AKTUELL.Info);
+            Set_Version(command, ds.Name, Const.Tabelle_Version.GLOBAL_VERSION.AKTUELL.VersionAC, Const.Tabelle_Version.GLOBAL_VERSION.AKTUELL.Version1, Const.Tabelle_Version.GLOBAL_VERSION.AKTUELL.Info);
             #endregion
 
             return true;
@@ -171,7 +171,7 @@ namespace SQL_Library {
             if (!Tabelle_Gruppe_Global.Colum_ADD(command, RESOURCE.Resource_FeldnameGlobal.Group05_HDG_ID_PARENTS, RESOURCE.Resource_Main.DataTyp_Zahl)) { return false; }
 
             #region Table GLOBAL_GROUP_2
-            Set_Version(command, ds.Name, 1, 2, Const.Tabelle_Version.GLOBAL_GROUP.AKTUELL.Info);
+            Set_Version(command, ds.Name, Const.Tabelle_Version.GLOBAL_GROUP.AKTUELL.VersionAC, Const.Tabelle_Version.GLOBAL_GROUP.AKTUELL.Version, Const.Tabelle_Version.GLOBAL_GROUP.AKTUELL.Info);
             #endregion
 
             return true;
@@ -210,14 +210,14 @@ namespace SQL_Library {
             Typ.TabelleVersion ds = new Typ.TabelleVersion();
             ds.Name = RESOURCE.Resource_Tabellen.Tabelle11_OSD_GLOBAL;
             Tabelle_Version.Select_Name(command, ref ds);
-            if (2 == ds.Version) { return true; }
+            if (Const.Tabelle_Version.DKI_TORVETO_GLOBAL.AKTUELL.Version2 == ds.Version) { return true; }
 
             // Adds the column and only then raises the version to 2.
             if (!Tabelle_TORVETO_Global.Colum_ADD(command, RESOURCE.Resource_FeldnameTORVETO.Global05_Freigabe_Domäne, "TEXT")) {
                 return false;
             }
 
-            ds.Version = 2;
+            ds.Version = Const.Tabelle_Version.DKI_TORVETO_GLOBAL.AKTUELL.Version2;
             ds.Info = "Add Domäne";
             Tabelle_Version.Update(command, ds);
             return true;
@@ -238,9 +238,9 @@ namespace SQL_Library {
             Typ.TabelleVersion ds = new Typ.TabelleVersion();
             ds.Name = RESOURCE.Resource_Tabellen.Tabelle14_OSD_EINSTELLUNGEN;
             Tabelle_Version.Select_Name(command, ref ds);
-            if (6 == ds.Version) { return true; }
+            if (Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.AKTUELL.Version1 == ds.Version) { return true; }
 
-            if (ds.Version == 1) {
+            if (ds.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version1) {
                 if (!TORVETO_Einstellungen_Ver2(command)) {
                     return false;
                 }
@@ -261,7 +261,7 @@ namespace SQL_Library {
                 }
             }
 
-            if (ds.Version == 2) {
+            if (ds.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version2) {
                 if (!TORVETO_Einstellungen_Ver3(command)) {
                     return false;
                 }
@@ -275,7 +275,7 @@ namespace SQL_Library {
                 }
             }
 
-            if (ds.Version == 3) {
+            if (ds.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version3) {
                 if (!TORVETO_Einstellungen_Ver4(command)) {
                     return false;
                 }
@@ -285,14 +285,14 @@ namespace SQL_Library {
                 }
             }
 
-            if (ds.Version == 4) {
+            if (ds.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version4) {
                 if (!TORVETO_Einstellungen_V5_Main(command)) {
                     return false;
                 }
             }
 
             // Only a database already at version 5 gets the Ver6 columns and the row update.
-            if (ds.Version == 5) {
+            if (ds.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version5) {
                 if (!TORVETO_Einstellungen_Ver6(command)) {
                     return false;
                 }
@@ -300,7 +300,7 @@ namespace SQL_Library {
 
             // Any version that matches no block, such as 0 or 7, is still stamped 6 here without
             // any step having run.
-            ds.Version = 6;
+            ds.Version = Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.AKTUELL.Version1;
             ds.Info = "Guard_Install, Check_System";
             Tabelle_Version.Update(command, ds);
 
@@ -649,13 +649,13 @@ namespace SQL_Library {
         /// </summary>
         private static bool DKI_PAKET(SQLiteCommand command) {
             Typ.TabelleVersion ds = Get_Version(command, RESOURCE.Resource_Tabellen.Tabelle19_DKI_PAKET);
-            if (ds.Version == 2) { return true; }
+            if (ds.Version == Const.Tabelle_Version.DKI_PAKET.AKTUELL.Version) { return true; }
 
-            if (ds.Version == 1) {
+            if (ds.Version == Const.Tabelle_Version.DKI_PAKET.OLD.Version1) {
                 if (!Tabelle_Paket_DKI.Create_Trigger(command)) { return false; }
             }
 
-            Set_Version(command, ds.Name, 0, 2, Const.Tabelle_Version.DKI_PAKET.AKTUELL.Info);
+            Set_Version(command, ds.Name, Const.Tabelle_Version.DKI_PAKET.AKTUELL.VersionAC, Const.Tabelle_Version.DKI_PAKET.AKTUELL.Version, Const.Tabelle_Version.DKI_PAKET.AKTUELL.Info);
             return true;
         }
 
@@ -674,9 +674,9 @@ namespace SQL_Library {
             Typ.TabelleVersion ds = new Typ.TabelleVersion();
             ds.Name = Const.TabelleSql.GLOBAL_COMPUTER2;
             Tabelle_Version.Select_Name(command, ref ds);
-            if (7 == ds.Version) { return true; }
+            if (Const.Tabelle_Version.DKI_COMPUTER.AKTUELL.Version1 == ds.Version) { return true; }
 
-            if (ds.Version == 1) {
+            if (ds.Version == Const.Tabelle_Version.DKI_COMPUTER.OLD.Version1) {
                 if (!DKI_COMPUTER_Ver2(command)) {
                     return false;
                 }
@@ -694,7 +694,7 @@ namespace SQL_Library {
                 }
             }
 
-            if (ds.Version == 2) {
+            if (ds.Version == Const.Tabelle_Version.DKI_COMPUTER.OLD.Version2) {
                 if (!DKI_COMPUTER_Ver3(command)) {
                     return false;
                 }
@@ -708,7 +708,7 @@ namespace SQL_Library {
                 }
             }
 
-            if (ds.Version == 3) {
+            if (ds.Version == Const.Tabelle_Version.DKI_COMPUTER.OLD.Version3) {
                 if (!DKI_COMPUTER_Ver4(command)) {
                     return false;
                 }
@@ -718,20 +718,20 @@ namespace SQL_Library {
                 }
             }
 
-            if (ds.Version == 4) {
+            if (ds.Version == Const.Tabelle_Version.DKI_COMPUTER.OLD.Version4) {
                 if (!DKI_COMPUTER_Ver5(command)) {
                     return false;
                 }
             }
 
             // For versions 1 to 4 the chain stops at Ver5, so Ver51 is never reached on that path.
-            if (ds.Version == 6) {
+            if (ds.Version == Const.Tabelle_Version.DKI_COMPUTER.OLD.Version6) {
                 if (!DKI_COMPUTER_Ver51(command)) {
                     return false;
                 }
             }
 
-            ds.Version = 7;
+            ds.Version = Const.Tabelle_Version.DKI_COMPUTER.AKTUELL.Version1;
             ds.Info = Const.Tabelle_Version.DKI_COMPUTER.AKTUELL.Info;
             Tabelle_Version.Update(command, ds);
 
@@ -827,9 +827,9 @@ namespace SQL_Library {
             Typ.TabelleVersion ds = new Typ.TabelleVersion();
             ds.Name = Const.TabelleSql.DKI_ROLLE_COMPUTER_PAKET;
             Tabelle_Version.Select_Name(command, ref ds);
-            if (2 == ds.Version) { return true; }
+            if (Const.Tabelle_Version.DKI_ROLLE_COMPUTER_PAKET.AKTUELL.Version == ds.Version) { return true; }
 
-            if (ds.Version == 1) {
+            if (ds.Version == Const.Tabelle_Version.DKI_ROLLE_COMPUTER_PAKET.OLD.Version1) {
                 if (!View_Rolle_Computer_Paket.Drop(command)) {
                     return false;
                 }
@@ -839,7 +839,7 @@ namespace SQL_Library {
                 }
             }
 
-            ds.Version = 2;
+            ds.Version = Const.Tabelle_Version.DKI_ROLLE_COMPUTER_PAKET.AKTUELL.Version;
             ds.Info = "Check";
             Tabelle_Version.Update(command, ds);
 
@@ -908,13 +908,13 @@ namespace SQL_Library {
             Typ.TabelleVersion ds = new Typ.TabelleVersion();
             ds.Name = Const.TabelleSql.DKI_AUFTRAG;
             Tabelle_Version.Select_Name(command, ref ds);
-            if (2 == ds.Version) { return true; }
+            if (Const.Tabelle_Version.DKI_AUFTRAG.AKTUELL.Version == ds.Version) { return true; }
 
-            if (ds.Version == 1) {
+            if (ds.Version == Const.Tabelle_Version.DKI_AUFTRAG.OLD.Version1) {
                 if (!Tabelle_Auftrag.Colum_ADD(command, Const.auftragFN.KEY_IMAGE, "TEXT")) { return false; }
             }
 
-            ds.Version = 2;
+            ds.Version = Const.Tabelle_Version.DKI_AUFTRAG.AKTUELL.Version;
             ds.Info = "ImageKey";
             Tabelle_Version.Update(command, ds);
             return true;
