@@ -194,7 +194,7 @@ namespace TORVETO
             // Guid2 letzter Auftrag
             dsComputer.GUID2_Last_Auftrag = Convert.ToString(row[SQL_Library.Const.DKI_ComputerFN.GUID2_LAST_AUFTRAG]);
             // Status Auftrag
-            dsComputer.Status_Auftrag = Convert.ToString(row[SQL_Library.Const.DKI_ComputerFN.TRIGGER_AUFTRAG]);
+            dsComputer.Status_Auftrag = Convert.ToString(row[SQL_Library.Const.DKI_ComputerFN.STATUS_AUFTRAG]);
 
 
             dsComputer.IDX_GLOBAL_GROUPS_TEST_CHANGE = Convert.ToInt32(row[SQL_Library.Const.DKI_ComputerFN.IDX_GLOBAL_GROUPS_TEST_CHANGE]);

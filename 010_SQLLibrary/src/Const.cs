@@ -563,10 +563,7 @@ namespace SQL_Library
             public static string GUID_LAST_AUFTRAG = Resource_FeldnameDKI.Computer11_GUID_Last_Auftrag;
             public static string GUID2_LAST_AUFTRAG = Resource_FeldnameDKI.Computer12_GUID2_Last_Auftrag;
             public static string AUSWAHL = Resource_FeldnameDKI.Computer13_Auswahl;
-            /// <summary>
-            /// The field is named TRIGGER_AUFTRAG in code but maps to the Status_Auftrag resource.
-            /// </summary>
-            public static string TRIGGER_AUFTRAG = Resource_FeldnameDKI.Computer14_Status_Auftrag;
+            public static string STATUS_AUFTRAG = Resource_FeldnameDKI.Computer14_Status_Auftrag;
             public static string IDX_GLOBAL_GROUPS_TEST_CHANGE = Resource_FeldnameDKI.Computer15_IDX_GLOBAL_GROUPS_TEST_CHANGE;
             public static string WINREG_KEY = Resource_FeldnameDKI.Computer16_WindowsReg_Key;
             public static string WINREG_BESITZER = Resource_FeldnameDKI.Computer17_WindowsReg_Besitzer;

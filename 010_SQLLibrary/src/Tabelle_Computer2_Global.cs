@@ -27,7 +27,7 @@ namespace SQL_Library
                                         {DKI_ComputerFN.GUID_LAST_AUFTRAG} TEXT,
                                         {DKI_ComputerFN.INI_DATEI} TEXT,
                                         {DKI_ComputerFN.INI_DATEI_LASTCHANGE} TEXT,
-                                        {DKI_ComputerFN.TRIGGER_AUFTRAG} TEXT,
+                                        {DKI_ComputerFN.STATUS_AUFTRAG} TEXT,
                                         {DKI_ComputerFN.IDX_GLOBAL_GROUPS_TEST_CHANGE} INTEGER,
                                         {DKI_ComputerFN.GUID2_LAST_AUFTRAG} TEXT,
                                         {DKI_ComputerFN.AUSWAHL} INT,
@@ -73,7 +73,7 @@ namespace SQL_Library
                     ds.GUID_Last_Auftrag = Convert.ToString(reader[DKI_ComputerFN.GUID_LAST_AUFTRAG]);
                     ds.INI_Datei = Convert.ToString(reader[DKI_ComputerFN.INI_DATEI]);
                     ds.INI_Datei_lastChange = datum == string.Empty ? DateTime.MinValue : DateTime.ParseExact(datum, DATUM_FORMAT, CultureInfo.InvariantCulture);
-                    ds.Status_Auftrag = Convert.ToString(reader[DKI_ComputerFN.TRIGGER_AUFTRAG]);
+                    ds.Status_Auftrag = Convert.ToString(reader[DKI_ComputerFN.STATUS_AUFTRAG]);
                     ds.IDX_GLOBAL_GROUPS_TEST_CHANGE = zahl(DKI_ComputerFN.IDX_GLOBAL_GROUPS_TEST_CHANGE);
                     ds.GUID2_Last_Auftrag = Convert.ToString(reader[DKI_ComputerFN.GUID2_LAST_AUFTRAG]);
                     ds.Auswahl = !(reader[DKI_ComputerFN.AUSWAHL] is DBNull) && Convert.ToBoolean(reader[DKI_ComputerFN.AUSWAHL]);
@@ -106,7 +106,7 @@ namespace SQL_Library
                                         {DKI_ComputerFN.GUID_LAST_AUFTRAG} = @guid,
                                         {DKI_ComputerFN.INI_DATEI} = @ini,
                                         {DKI_ComputerFN.INI_DATEI_LASTCHANGE} = @iniLastChange,
-                                        {DKI_ComputerFN.TRIGGER_AUFTRAG} = @status,
+                                        {DKI_ComputerFN.STATUS_AUFTRAG} = @status,
                                         {DKI_ComputerFN.IDX_GLOBAL_GROUPS_TEST_CHANGE} = @idxGroupsTestChange,
                                         {DKI_ComputerFN.GUID2_LAST_AUFTRAG} = @guid2,
                                         {DKI_ComputerFN.AUSWAHL} = @auswahl,
@@ -176,7 +176,7 @@ namespace SQL_Library
         internal static void Insert(SQLiteCommand command, Typ.TabelleComputer ds)
         {
             command.CommandText = $@"INSERT INTO {tabelle}
-                                    ({DKI_ComputerFN.IDX},{DKI_ComputerFN.GUID_LAST_AUFTRAG},{DKI_ComputerFN.INI_DATEI},{DKI_ComputerFN.INI_DATEI_LASTCHANGE},{DKI_ComputerFN.TRIGGER_AUFTRAG},{DKI_ComputerFN.IDX_GLOBAL_GROUPS_TEST_CHANGE},{DKI_ComputerFN.GUID2_LAST_AUFTRAG},{DKI_ComputerFN.AUSWAHL},{DKI_ComputerFN.MAC_DEFAULT},{DKI_ComputerFN.IDX_LOGON_STANDARDBENUTZER},{Resource_Feldname_Computer.F18_IDX_MASTER},{Resource_Feldname_Computer.F19_IDX_WIN_REG},{Resource_Feldname_Computer.F21_IDX_LIZENZ})
+                                    ({DKI_ComputerFN.IDX},{DKI_ComputerFN.GUID_LAST_AUFTRAG},{DKI_ComputerFN.INI_DATEI},{DKI_ComputerFN.INI_DATEI_LASTCHANGE},{DKI_ComputerFN.STATUS_AUFTRAG},{DKI_ComputerFN.IDX_GLOBAL_GROUPS_TEST_CHANGE},{DKI_ComputerFN.GUID2_LAST_AUFTRAG},{DKI_ComputerFN.AUSWAHL},{DKI_ComputerFN.MAC_DEFAULT},{DKI_ComputerFN.IDX_LOGON_STANDARDBENUTZER},{Resource_Feldname_Computer.F18_IDX_MASTER},{Resource_Feldname_Computer.F19_IDX_WIN_REG},{Resource_Feldname_Computer.F21_IDX_LIZENZ})
                                     VALUES (@idx,@guid,@ini,@iniLastChange,@status,@idxGroupsTestChange,@guid2,@auswahl,@macDefault,@idxStandardbenutzer,@idxMaster,@idxWinReg,@idxLizenz)";
             SetParameter(command, ds);
             command.ExecuteNonQuery();
