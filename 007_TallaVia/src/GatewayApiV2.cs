@@ -27,7 +27,6 @@ namespace TallaVia
         private readonly HttpClient _httpClient;
         private readonly JsonSerializerSettings _serializerSetting;
         private TimeSpan _timeout = System.Threading.Timeout.InfiniteTimeSpan;
-        private bool _requestSent;
 
         /// <summary>
         /// Defaults to the current UI culture for Accept-Language and a one-minute timeout.
@@ -91,16 +90,10 @@ namespace TallaVia
         }
 
         /// <summary>
-        /// Write-only; changes the timeout applied to all later requests.
+        /// Write-only; changes the timeout applied to all later requests (a client handed in keeps
+        /// its own timeout as well).
         /// </summary>
-        public TimeSpan Timeout
-        {
-            set
-            {
-                if (!_requestSent) _httpClient.Timeout = System.Threading.Timeout.InfiniteTimeSpan;
-                _timeout = value;
-            }
-        }
+        public TimeSpan Timeout { set => _timeout = value; }
 
         /// <summary>
         /// Only an exact 200 counts as reachable; redirects or other 2xx codes return false.
@@ -392,12 +385,9 @@ namespace TallaVia
         }
 
         private CancellationToken TimeoutToken()
-        {
-            _requestSent = true;
-            return _timeout == System.Threading.Timeout.InfiniteTimeSpan
+            => _timeout == System.Threading.Timeout.InfiniteTimeSpan
                 ? CancellationToken.None
                 : new CancellationTokenSource(_timeout).Token;
-        }
 
         private string MakeRequestUri(string actionPath)
         {
