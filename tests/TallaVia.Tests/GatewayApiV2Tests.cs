@@ -8,7 +8,9 @@ using System.Text;
 using System.Threading.Tasks;
 using DALSANO.DKIDeployFiles;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 using TallaVia.Exceptions;
+using TallaVia.Services;
 using TallaVia.ViewModels;
 using Xunit;
 
@@ -33,6 +35,8 @@ namespace TallaVia.Tests
 
         public GatewayApiV2 Api { get; }
 
+        public IServiceProvider Services => _factory.Services;
+
         public void Dispose()
         {
             _factory.Dispose();
@@ -43,9 +47,10 @@ namespace TallaVia.Tests
     public class GatewayApiV2Tests : IClassFixture<ServerFixture>
     {
         private readonly GatewayApiV2 _api;
+        private readonly IServiceProvider _services;
         private readonly string _machine = "PC-" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public GatewayApiV2Tests(ServerFixture server) => _api = server.Api;
+        public GatewayApiV2Tests(ServerFixture server) => (_api, _services) = (server.Api, server.Services);
 
         private sealed class Reports : List<float>, IProgress<float>
         {
@@ -153,6 +158,22 @@ namespace TallaVia.Tests
 
             await _api.UnstorePackage(package.PackageId, "1.0");
             Assert.False((await _api.CheckPackageStored(package.PackageId, "1.0")).IsStored);
+        }
+
+        [Fact]
+        public async Task SavePackageUnderAStoredFileName_RefusedAndTheStoredFileKept()
+        {
+            var (package, jobId) = await StoreWithJob();
+            var (other, zip) = MakePackage();
+            other.Filename = package.Filename;
+
+            using (var scope = _services.CreateScope())
+                await Assert.ThrowsAsync<PackageException>(() =>
+                    scope.ServiceProvider.GetRequiredService<PackageStore>().SavePackage(other, new MemoryStream(zip)));
+
+            var retrieved = new MemoryStream();
+            await _api.RetrievePackage(jobId, retrieved);
+            Assert.NotEqual(0, retrieved.Length);
         }
 
         [Fact]

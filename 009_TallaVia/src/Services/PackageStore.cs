@@ -384,6 +384,8 @@ namespace TallaVia.Services
 
                 if (File.Exists(packagePath))
                 {
+                    // The file is another package's, so the catch must leave it.
+                    packagePath = null;
                     throw new PackageException(
                         $"An package with the file name {package.Filename} already exists. Please redefine the filename to avoid conflicts.");
                 }
@@ -400,8 +402,7 @@ namespace TallaVia.Services
             }
             catch
             {
-                // Deletes the file only if the path was computed. If the name-exists check threw,
-                // the file that is deleted here is the one that already existed.
+                // Deletes the file only if the path was computed and the file is this call's own.
                 if (packagePath != null && File.Exists(packagePath))
                 {
                     File.Delete(packagePath);
