@@ -215,10 +215,14 @@ namespace TallaVia.Services
                 }
 
                 // The chunk is marked done only after its bytes are written, so a failed write
-                // leaves it unmarked.
-                cached.UploadStates[ordinal] = true;
+                // leaves it unmarked. Marking and the check run as one step, so that of two last
+                // chunks arriving together only one finishes the upload.
+                lock (cached)
+                {
+                    cached.UploadStates[ordinal] = true;
 
-                return CheckForLastChunk(cached);
+                    return CheckForLastChunk(cached);
+                }
             }
             catch (Exception ex)
             {
@@ -255,7 +259,17 @@ namespace TallaVia.Services
 
             if (_memoryCache.TryGetValue<List<Guid>>(uploadListKey, out var uploadList))
             {
-                uploadList.Remove(uploadId);
+                // BeginUpload goes through the list under the semaphore, so it is changed under it.
+                _uploadMutex.Wait();
+
+                try
+                {
+                    uploadList.Remove(uploadId);
+                }
+                finally
+                {
+                    _uploadMutex.Release();
+                }
             }
         }
 
