@@ -83,9 +83,7 @@ namespace SQL_Library
                                         Const.ZuGruppeFN.VERARBEITUNG,
                                         Const.ZuGruppeFN.IDX_ZUGRUPPE);
                 command.ExecuteNonQuery();
-                // Records its version under a different table name, with arguments 0 and 1, than
-                // the name of the view it creates.
-                if (!Tabelle_Version.SetFirst(command, Const.TabelleSql.DKI_ROLLE_COMPUTER_PAKET, 0, 1, "First"))
+                if (!Tabelle_Version.SetFirst(command, tabelle, 0, 1, "First"))
                 {
                     return false;
                 }

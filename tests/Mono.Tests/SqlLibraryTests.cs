@@ -66,6 +66,9 @@ namespace Mono.Tests {
                 IDX_LOGON_STANDARDBENUTZER = 4, IDX_MASTER = 5, IDX_WIN_REG = 6, IDX_GLOBAL_GROUPS_TEST_CHANGE = gruppe.IDX, IDX_LIZENZ = 8
             };
             Assert.True(Tabelle_Main_Computer.Insert(command, ref computer));
+            // The role view's query as the computer list view is versioned under its own name.
+            Assert.True(View_AC_ComputerList.Create1(command));
+            Assert.Equal(1, Version(command, "AC_COMPUTER_LIST"));
             SQL_Main.Close(connection);
 
             // A second run leaves the filled database as it is.
