@@ -349,15 +349,15 @@ namespace SQL_Library {
 
         /// <summary>
         /// Creates the new settings table, copies every row of the old table into it, then drops
-        /// the old table. The old table must still exist and hold the version 2 to 4 columns. Rows
-        /// whose fields cannot be read are still inserted with whatever values were filled before
-        /// the failure.
+        /// the old table. The old table must still exist and hold the version 2 to 4 columns. A row
+        /// whose fields cannot be read stops the migration before any insert, and the old table
+        /// stays.
         /// </summary>
         private static bool TORVETO_Einstellungen_V5_Main(SQLiteCommand command) {
             Tabelle_TORVETO_Einstellungen.Create(command);
 
             List<Typ.TabelleTorvetoEinstellungenOld> list = new List<Typ.TabelleTorvetoEinstellungenOld>();
-            TORVETO_Einstellungen_V5_Old_GetTable(ref list);
+            if (!TORVETO_Einstellungen_V5_Old_GetTable(ref list)) { return false; }
 
             foreach (Typ.TabelleTorvetoEinstellungenOld dsOld in list) {
                 Typ.TabelleTorvetoEinstellungen ds = TORVETO_Einstellungen_V5_ConvertDS(dsOld);
@@ -373,7 +373,7 @@ namespace SQL_Library {
             return true;
         }
 
-        private static void TORVETO_Einstellungen_V5_Old_GetTable(ref List<Typ.TabelleTorvetoEinstellungenOld> list) {
+        private static bool TORVETO_Einstellungen_V5_Old_GetTable(ref List<Typ.TabelleTorvetoEinstellungenOld> list) {
             var sqlCMD = string.Format("SELECT * FROM {0}", RESOURCE.Resource_Tabellen.Tabelle14_DKI_TORVETO_EINSTELLUNGEN);
             // This reads through the static connection rather than the command, so it depends on
             // Main having opened _connection first.
@@ -383,9 +383,10 @@ namespace SQL_Library {
 
             foreach (DataRow row in temp.Rows) {
                 Typ.TabelleTorvetoEinstellungenOld ds = new Typ.TabelleTorvetoEinstellungenOld();
-                TORVETO_Einstellungen_V5_Old_FillDatensatz(row, ref ds);
+                if (!TORVETO_Einstellungen_V5_Old_FillDatensatz(row, ref ds)) { return false; }
                 list.Add(ds);
             }
+            return true;
         }
 
         /// <summary>

@@ -82,8 +82,7 @@ namespace Mono.Tests {
             Assert.Equal(computer, computerBack);
         }
 
-        [Fact]
-        public void OldDatabase_IsUpgradedByUpdateMain() {
+        private static string OldDatabase(object pcNameIndividuell) {
             var path = NewFile();
             var connection = SQL_Main.Open(path, "");
             var command = new SQLiteCommand(connection);
@@ -107,14 +106,19 @@ namespace Mono.Tests {
                 EigeneDateien_Umlenken INT, IDX_Benutzer_Admin INTEGER, AdminKonto_Aktivieren INT, IDX_Benutzer_DKI INTEGER, PCW_Setupverzeichnis TEXT,
                 IDX_Gruppe INTEGER, IDX_PCW_Kennwort INTEGER, PartitionC_Name TEXT, PartitionC_Groesse INTEGER, PartitionD_Name TEXT,
                 IDX_Benutzer_Standard INTEGER, PCW_Schutz INT, DKD_Install INT, PartitionD_Groesse INTEGER, Aufteilung_Festplatte INTEGER, IDX_Master INTEGER)");
-            Insert(command, "DKI_TORVETO_EINSTELLUNGEN", 1, "Win10", "W10", 1, "KEY-1", "Besitzer", "Firma", 1, "PC", 1, 0, 1, 0, 1, 0,
+            Insert(command, "DKI_TORVETO_EINSTELLUNGEN", 1, "Win10", "W10", 1, "KEY-1", "Besitzer", "Firma", pcNameIndividuell, "PC", 1, 0, 1, 0, 1, 0,
                 2, 1, 3, @"\\srv\guard", 4, 5, "System", 60, "Daten", 6, 1, 0, 100, 1, 7);
             SQL_Main.Close(connection);
+            return path;
+        }
 
+        [Fact]
+        public void OldDatabase_IsUpgradedByUpdateMain() {
+            var path = OldDatabase(1);
             Assert.True(Update.Main(path, ""));
 
-            connection = SQL_Main.Open(path, "");
-            command = new SQLiteCommand(connection);
+            var connection = SQL_Main.Open(path, "");
+            var command = new SQLiteCommand(connection);
             Assert.True(Tabelle_Version.Check_TabelleGlobalVersion(command));
             Assert.Equal(2, Version(command, "GLOBAL_VERSION"));
             Assert.Equal(2, Version(command, "GLOBAL_GROUPS"));
@@ -143,6 +147,15 @@ namespace Mono.Tests {
             var winReg = new Typ.TabelleWinReg { IDX = einstellung.IDX_WinReg };
             Assert.True(Tabelle_WinReg_Global.Select_Idx(command, ref winReg));
             Assert.Equal("KEY-1", winReg.Key);
+            SQL_Main.Close(connection);
+
+            // A settings row that can't be read stops the update and stays in the old table.
+            path = OldDatabase(DBNull.Value);
+            Assert.False(Update.Main(path, ""));
+            connection = SQL_Main.Open(path, "");
+            command = new SQLiteCommand(connection);
+            command.CommandText = "SELECT COUNT(*) FROM DKI_TORVETO_EINSTELLUNGEN";
+            Assert.Equal(1L, command.ExecuteScalar());
             SQL_Main.Close(connection);
         }
 
